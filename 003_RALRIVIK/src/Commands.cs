@@ -1,0 +1,9 @@
+namespace RALRIVIK
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class Commands
+    {
+    }
+}
