@@ -89,7 +89,9 @@ namespace RALRIVIK.Tests
 				client.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
 				client.ServerTimeoutMilliseconds = 500;
 
-				Assert.False(client.IsRalrivikResponding);
+				var responding = System.Threading.Tasks.Task.Run(() => client.IsRalrivikResponding);
+				Assert.True(responding.Wait(10000), "the client's timeout did not end the request");
+				Assert.False(responding.Result);
 				Assert.StartsWith("IsRalrivikResponding error: ", client.NextLogMessage);
 			}
 			finally
