@@ -19,7 +19,7 @@ namespace TalviRen.UserControls {
         /// </summary>
         bool _textBoxIsChanging = false;
         /// <summary>
-        /// The text at focus time; Escape restores it.
+        /// The text at focus time, when no edit is open; Escape restores it.
         /// </summary>
         string _textBoxOriginalValue;
 
@@ -155,7 +155,12 @@ namespace TalviRen.UserControls {
         }
 
         void TextBox_GotFocus(object sender, EventArgs e) {
-            _textBoxOriginalValue = TextBox.Text;
+            // Focus comes back after the error dialog of a refused value; the edit is still
+            // open then, so the text to restore stays the one from before the edit.
+            if (!_textBoxIsChanging)
+            {
+                _textBoxOriginalValue = TextBox.Text;
+            }
         }
 
         void TextBox_TextChanged(object sender, EventArgs e) {
