@@ -158,9 +158,7 @@ namespace TalviRen.UserControls {
             // Focus comes back after the error dialog of a refused value; the edit is still
             // open then, so the text to restore stays the one from before the edit.
             if (!_textBoxIsChanging)
-            {
                 _textBoxOriginalValue = TextBox.Text;
-            }
         }
 
         void TextBox_TextChanged(object sender, EventArgs e) {
