@@ -201,9 +201,8 @@ namespace RALRIVIK
                 double t1, t2, f1, f2;
                 targetEncoder(now, jd, lst, out t1, out t2);
                 targetEncoder(now.AddSeconds(1), jd + 1.0 / 86400.0, lst + SiderealRadPerSec, out f1, out f2);
-                t1 = targetIsNew ? targetAzmRadians + Math.IEEERemainder(t1 - targetAzmRadians, 2 * Math.PI)
-                                 : unwrapAzimuth(t1, targetAzmRadians, false);
-                targetIsNew = false;
+                if (targetKind != TargetKind.Encoder)
+                    t1 = unwrapAzimuth(t1, targetAzmRadians, false);
                 f1 = t1 + Math.IEEERemainder(f1 - t1, 2 * Math.PI);
                 targetAzmRadians = t1;
                 targetAltRadians = t2;

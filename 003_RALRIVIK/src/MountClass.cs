@@ -75,8 +75,6 @@ namespace RALRIVIK
         static double targetHoldAzm, targetHoldAlt;
         static double offsetRateRa, offsetRateDec;
         static DateTime offsetRateStart = DateTime.UtcNow;
-        // True from a goto until the first update has unwrapped its azimuth target.
-        static bool targetIsNew;
 
         public static bool trackingOn;
         public static bool setPointHasBeenSet;
@@ -133,8 +131,9 @@ namespace RALRIVIK
                            PrimaryHeaterIsOn, SecondaryHeaterIsOn, M3HeaterIsOn;
 
         // ---- axes ----
-        public static channel phi = new channel(0);
-        public static channel theta = new channel(1);
+        // The simulation starts with the axes at 170 degrees azimuth and 30 degrees altitude.
+        public static channel phi = new channel(0) { raw = 170.0 * Math.PI / 180 };
+        public static channel theta = new channel(1) { raw = 30.0 * Math.PI / 180 };
 
         /// <summary>
         /// One axis of the mount.
@@ -317,7 +316,6 @@ namespace RALRIVIK
             targetDecRadians = DecArray[p];
             offsetRateStart = UtcNow();
             setPointHasBeenSet = true;
-            targetIsNew = false;
             targetAzmRadians = AzmEncoderArray[p];
             targetAltRadians = AltEncoderArray[p];
         }
@@ -420,8 +418,8 @@ namespace RALRIVIK
             else { targetHoldAzm = a; targetHoldAlt = b; }
             offsetRateStart = now;
             targetEncoder(now, jd, lst, out e1, out e2);
-            double reference = phi.reading;
-            e1 = unwrapAzimuth(e1, reference, true);
+            if (kind != TargetKind.Encoder) e1 = unwrapAzimuth(e1, phi.reading, true);
+            else if (e1 < Settings.azmEncCcwGotoLimitRad || e1 > Settings.azmEncCwGotoLimitRad) e1 = double.NaN;
 
             string refused = null;
             if (double.IsNaN(e1)) refused = "Error - Goto Beyond Azm Limit.";
@@ -438,7 +436,6 @@ namespace RALRIVIK
 
             targetAzmRadians = e1;
             targetAltRadians = e2;
-            targetIsNew = true;
             setPointHasBeenSet = true;
             trackingOn = true;
             phi.allowToDecelThenTrack = theta.allowToDecelThenTrack = false;

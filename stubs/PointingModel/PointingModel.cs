@@ -21,10 +21,14 @@ namespace PointModel
         }
 
         readonly List<CalPoint> points = new List<CalPoint>();
-        double azmOffset, altOffset;
+        double azmOffset, altOffset, latitude;
 
-        /// <summary>Site latitude, radians.</summary>
-        public double LatitudeRadians { get; set; }
+        /// <summary>Site latitude, radians; the points are fitted again for it.</summary>
+        public double LatitudeRadians
+        {
+            get { return latitude; }
+            set { latitude = value; Fit(); }
+        }
 
         /// <summary>Folder of the model files.</summary>
         public string Path { get; set; } = "";
@@ -96,7 +100,7 @@ namespace PointModel
                 var sb = new StringBuilder("# pointing model: lst jd ra2000 dec2000 enc1 enc2 (radians)\r\n");
                 foreach (CalPoint p in points)
                     sb.AppendLine(string.Join(" ", new[] { p.Lst, p.Jd, p.Ra2000, p.Dec2000, p.Enc1, p.Enc2 }
-                        .Select(v => v.ToString("R", CultureInfo.InvariantCulture))));
+                        .Select(v => v.ToString("G17", CultureInfo.InvariantCulture))));
                 File.WriteAllText(fullPath, sb.ToString());
                 FullFileName = fullPath;
                 return true;
@@ -180,14 +184,14 @@ namespace PointModel
 
         void ToHorizontal(double ha, double dec, out double alt, out double az)
         {
-            double lat = LatitudeRadians;
+            double lat = latitude;
             alt = Math.Asin(Math.Sin(lat) * Math.Sin(dec) + Math.Cos(lat) * Math.Cos(dec) * Math.Cos(ha));
             az = Wrap(Math.Atan2(-Math.Cos(dec) * Math.Sin(ha), Math.Sin(dec) * Math.Cos(lat) - Math.Cos(dec) * Math.Sin(lat) * Math.Cos(ha)));
         }
 
         void ToEquatorial(double alt, double az, out double ha, out double dec)
         {
-            double lat = LatitudeRadians;
+            double lat = latitude;
             dec = Math.Asin(Math.Sin(lat) * Math.Sin(alt) + Math.Cos(lat) * Math.Cos(alt) * Math.Cos(az));
             ha = Math.Atan2(-Math.Sin(az) * Math.Cos(alt), Math.Sin(alt) * Math.Cos(lat) - Math.Cos(alt) * Math.Sin(lat) * Math.Cos(az));
         }
