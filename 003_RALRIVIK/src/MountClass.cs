@@ -293,6 +293,7 @@ namespace RALRIVIK
             if (on)
             {
                 if (trackingOn) return;
+                stopHomeSearch();
                 takeTargetFromCurrentPosition();
                 trackingOn = true;
             }
@@ -434,6 +435,7 @@ namespace RALRIVIK
                 return refused;
             }
 
+            stopHomeSearch();
             targetAzmRadians = e1;
             targetAltRadians = e2;
             setPointHasBeenSet = true;
