@@ -185,7 +185,7 @@ namespace MaxIm
 			}
 		}
 
-		/// <summary>The driver's type among loaded assemblies, else among the DLLs beside this one.</summary>
+		/// <summary>The driver's type among loaded assemblies, else among the DLLs of the application.</summary>
 		static Type FindType(string fullName)
 		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
@@ -193,12 +193,11 @@ namespace MaxIm
 				Type t = a.GetType(fullName, false);
 				if (t != null) return t;
 			}
-			string dir = Path.GetDirectoryName(typeof(CCDCamera).Assembly.Location);
-			foreach (string file in Directory.GetFiles(dir, "*.dll"))
+			foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
 			{
 				try
 				{
-					Type t = Assembly.LoadFrom(file).GetType(fullName, false);
+					Type t = Assembly.Load(AssemblyName.GetAssemblyName(file)).GetType(fullName, false);
 					if (t != null) return t;
 				}
 				catch { }
@@ -217,7 +216,7 @@ namespace MaxIm
 
 		static string Card(string key, string value)
 		{
-			return (key.PadRight(8) + "= " + value.PadLeft(20)).PadRight(80);
+			return (key.PadRight(8) + "= " + (value.StartsWith("'") ? value : value.PadLeft(20))).PadRight(80);
 		}
 
 		/// <summary>Writes the last image as FITS: 16-bit integers with BZERO 32768.</summary>

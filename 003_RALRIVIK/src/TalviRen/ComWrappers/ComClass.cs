@@ -7,8 +7,8 @@ namespace TalviRen.ComWrappers
 {
     /// <summary>
     /// Creates the object behind a COM interface or ProgId. Under Mono there is no COM, so the
-    /// class is found by reflection: among the loaded assemblies, then among the DLLs beside this
-    /// program.
+    /// class is found by reflection: among the loaded assemblies, then among the DLLs in the
+    /// application's folder.
     /// </summary>
     public static class ComClass<T> where T : class
     {
@@ -33,14 +33,17 @@ namespace TalviRen.ComWrappers
         {
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies().ToList())
                 foreach (Type t in Creatable(a)) yield return t;
-            string dir = Path.GetDirectoryName(typeof(ComTypes).Assembly.Location);
-            var loaded = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
-                .Select(a => a.Location).ToList();
-            foreach (string file in Directory.GetFiles(dir, "*.dll"))
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.FullName).ToList();
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
             {
-                if (loaded.Contains(file)) continue;
                 Assembly a;
-                try { a = Assembly.LoadFrom(file); } catch { continue; }
+                try
+                {
+                    AssemblyName name = AssemblyName.GetAssemblyName(file);
+                    if (loaded.Contains(name.FullName)) continue;
+                    a = Assembly.Load(name);
+                }
+                catch { continue; }
                 foreach (Type t in Creatable(a)) yield return t;
             }
         }
