@@ -1,0 +1,68 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using TalviRen.ComWrappers.ASCOM;
+using Xunit;
+
+namespace RALRIVIK.Tests
+{
+	/// <summary>A dome driver whose link to its dome is lost: every call but Connected fails.</summary>
+	[ProgId("RALRIVIK.Tests.LostLink.Dome")]
+	public class LostLinkDome
+	{
+		public bool Connected { get; set; }
+		public bool Slewing { get { throw new InvalidOperationException("Dome link lost"); } }
+	}
+
+	public class DomeTests
+	{
+		static T Field<T>(DomeControlForm form, string name)
+		{
+			return (T)typeof(DomeControlForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		static DomeControlForm Connect(string driverId)
+		{
+			var form = new DomeControlForm();
+			form.DriverId = driverId;
+			typeof(DomeControlForm).GetMethod("ButtonConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { null, EventArgs.Empty });
+			Field<CheckBox>(form, "checkBoxDomeFollowsMount").Checked = true;
+			return form;
+		}
+
+		[Fact]
+		public void DomeFollowsTheMountOnlyWhileFollowingIsTicked()
+		{
+			using (var form = Connect("ASCOM.SimDome.Dome"))
+			{
+				var dome = Field<IAscomDome>(form, "_dome");
+				Assert.True(dome.Connected);
+
+				form.SlewToAzimuthIfSlaved(370); // wrapped to 10 degrees
+				Assert.True(form.IsSlavedAndMoving);
+				Assert.True(AscomServerTests.WaitFor(() => !form.IsSlavedAndMoving, 6000));
+				Assert.Equal(10, dome.Azimuth, 6);
+
+				Field<CheckBox>(form, "checkBoxDomeFollowsMount").Checked = false;
+				form.SlewToAzimuthIfSlaved(200);
+				Assert.False(dome.Slewing);
+				Assert.Equal(10, dome.Azimuth, 6);
+				Assert.Null(form.LastError);
+			}
+		}
+
+		[Fact]
+		public void DriverErrorWhileFollowingIsRecordedAndDropsTheDome()
+		{
+			using (var form = Connect("RALRIVIK.Tests.LostLink.Dome"))
+			{
+				Assert.NotNull(Field<IAscomDome>(form, "_dome"));
+				Assert.False(form.IsSlavedAndMoving);
+				Assert.Equal("Dome link lost", form.LastError.Message);
+				Assert.Null(Field<IAscomDome>(form, "_dome"));
+			}
+		}
+	}
+}
