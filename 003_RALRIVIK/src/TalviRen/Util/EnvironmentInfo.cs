@@ -1,0 +1,9 @@
+namespace TalviRen.Util
+{
+    /// <summary>
+    /// Imported by Form1.11.cs with `using static`; no member of it is used.
+    /// </summary>
+    public static class EnvironmentInfo
+    {
+    }
+}
