@@ -75,7 +75,8 @@ namespace RALRIVIK
         {
             System.Net.IPAddress ip;
             int port = _comPort;
-            if (radioButtonEthernet.Checked && !System.Net.IPAddress.TryParse(IPAddress, out ip))
+            // A short form such as "192.168.0" would parse as another address, so the text must be the address in full.
+            if (radioButtonEthernet.Checked && !(System.Net.IPAddress.TryParse(IPAddress, out ip) && ip.ToString() == IPAddress))
             {
                 DialogInput.Refuse(textBoxIPAddress, errorProvider1, "Enter an IP address such as 192.168.0.40.");
                 return;
