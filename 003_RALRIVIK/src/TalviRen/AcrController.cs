@@ -55,5 +55,18 @@ namespace TalviRen
             channel.SetACRCustom("P" + p + ",P" + (p + 1) + ",P" + (p + 2) + ",P" + (p + 3),
                 new object[] { (float)velocity, (float)acceleration, (float)deceleration, (float)jerk });
         }
+
+        /// <summary>
+        /// Reads controller parameters, e.g. 12289 for the actual velocity of axis X (P12289);
+        /// offline, each reads 0.
+        /// </summary>
+        public float[] GetParameters(params int[] numbers)
+        {
+            var values = new float[numbers.Length];
+            if (channel.isOffline || numbers.Length == 0) return values;
+            object[] read = (object[])channel.GetACRCustom("P" + string.Join(",P", Array.ConvertAll(numbers, n => n.ToString())));
+            for (int i = 0; i < values.Length; i++) values[i] = (float)read[i];
+            return values;
+        }
     }
 }
