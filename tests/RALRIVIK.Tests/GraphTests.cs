@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.Threading;
+using TalviRen;
+using TalviRen.ComWrappers;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
@@ -43,6 +46,72 @@ namespace RALRIVIK.Tests
                 Assert.True(CountPixels(graph, Color.Blue) > blue + 100);
                 Assert.Equal(purple, CountPixels(graph, Color.Purple));  // no M3 reading yet
                 Assert.Equal(15.9, graph.GraphPane.CurveList["Primary"].Points[59].Y, 6);
+            }
+        }
+
+        [Fact]
+        public void ControllerGraphDrawsValuesFedFromAnotherThread()
+        {
+            var channel = new ComAcrServerChannel { nPort = 1 };
+            channel.Connect(2, 0);
+            var acr = new AcrController(channel);
+            acr.Jog(0, 1.5, 5, 5, 0);   // azimuth commanded velocity 1.5 deg/s
+            using (var form = new GraphForm())
+            {
+                form.Show();
+                var graph = (ZedGraphControl)form.Controls.Find("zedGraphControl1", true)[0];
+                int orange = CountPixels(graph, Color.Orange);
+                // As MountClass's update loop raises ExternalParkerRequests on its own thread.
+                var feeder = new Thread(() => { for (int i = 0; i < 20; i++) { form.GetValuesFromAcrController(acr); Thread.Sleep(5); } });
+                feeder.Start();
+                Assert.True(feeder.Join(5000));
+                form.RefreshGraph();
+                CurveItem commanded = graph.GraphPane.CurveList["Azm commanded"];
+                Assert.Equal(20, commanded.Points.Count);
+                Assert.Equal(1.5, commanded.Points[19].Y, 6);
+                Assert.True(CountPixels(graph, Color.Orange) > orange + 100);
+            }
+            channel.Disconnect();
+        }
+    }
+
+    // MountClass's state is static and shared with MountClassTests.
+    [Collection("MountClass")]
+    public class MountGraphTests
+    {
+        [Fact]
+        public void MountGraphsDrawTheErrorsOfAnAltAzGoto()
+        {
+            DateTime now = new DateTime(2025, 3, 1, 22, 0, 0, DateTimeKind.Utc);
+            MountClass.UtcNow = () => now;
+            MountClass.Settings = new MountClass.MountSettings();
+            MountClass.Parker = new ComAcrServerChannel();
+            MountClass.AcrController = new AcrController(MountClass.Parker);
+            MountClass.pxp = new PointModel.PointingModel();
+            MountClass.phi = new MountClass.channel(0) { raw = 3.0 };
+            MountClass.theta = new MountClass.channel(1) { raw = 0.5 };
+            MountClass.stopAllMotion();
+            MountClass.initializeMount();
+            MountClass.TimerUpdate.Enabled = false;
+            MountClass.gotoAzmAltEnc(3.2, 0.7);
+            for (int k = 0; k < 100; k++)
+            {
+                now = now.AddSeconds(0.1);
+                MountClass.update();
+            }
+            using (var form = new Form())
+            {
+                var graphs = new userControlMountGraphs { Dock = DockStyle.Fill };
+                form.Controls.Add(graphs);
+                form.Show();
+                var graph = (ZedGraphControl)graphs.Controls.Find("zedGraphControl1", true)[0];
+                int red = GraphTests.CountPixels(graph, Color.Red);
+                graphs.RefreshGraph();
+                CurveItem azm = graph.GraphPane.CurveList["Azm"];
+                Assert.True(azm.Points.Count >= 100);
+                Assert.Equal(0, azm.Points[azm.Points.Count - 1].X, 6);
+                Assert.Equal(MountClass.AzmErrorArrayArcsec[MountClass.getPreviousIndex()], azm.Points[azm.Points.Count - 1].Y, 6);
+                Assert.True(GraphTests.CountPixels(graph, Color.Red) > red + 100);
             }
         }
     }
