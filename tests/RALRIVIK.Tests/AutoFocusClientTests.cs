@@ -11,7 +11,6 @@ namespace RALRIVIK.Tests
 {
 	// The client reads its settings from the file Paths.AutoFocusClientConfigFile names, a static
 	// setting: these tests point it at their own file, one test at a time.
-	[Collection("AutoFocusConfigFile")]
 	public class AutoFocusClientTests : IDisposable
 	{
 		private readonly string _dir = Path.Combine(Path.GetTempPath(), "afc-" + Guid.NewGuid().ToString("N"));

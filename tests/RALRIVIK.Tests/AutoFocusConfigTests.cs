@@ -6,8 +6,6 @@ using Xunit;
 
 namespace RALRIVIK.Tests
 {
-    // Paths.AutoFocusClientConfigFile is a static setting shared with AutoFocusClientTests.
-    [Collection("AutoFocusConfigFile")]
     public class AutoFocusConfigTests
     {
         [Fact]

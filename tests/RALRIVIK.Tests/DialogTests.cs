@@ -3,6 +3,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+// Windows Forms under Mono (libgdiplus, cairo) crashes when two threads draw at once, and several
+// test classes show forms or draw graphs: the tests of this assembly run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RALRIVIK.Tests
 {
     // Each dialog is shown with ShowDialog as its caller shows it; the "user" works in it from its

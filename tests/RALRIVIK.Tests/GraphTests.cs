@@ -75,8 +75,6 @@ namespace RALRIVIK.Tests
         }
     }
 
-    // MountClass's state is static and shared with MountClassTests.
-    [Collection("MountClass")]
     public class MountGraphTests
     {
         [Fact]

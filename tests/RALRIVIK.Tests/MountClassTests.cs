@@ -11,7 +11,6 @@ using Xunit;
 namespace RALRIVIK.Tests
 {
     // The mount runs in simulation on a clock the tests move on in 0.1 s steps.
-    [Collection("MountClass")]
     public class MountClassTests
     {
         const double Deg = Math.PI / 180.0;
