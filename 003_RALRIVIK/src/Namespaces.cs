@@ -18,3 +18,4 @@ namespace NexStar { }
 namespace RALRIVIK.Properties { }
 namespace RALRIVIK.SBIG { }
 namespace RALRIVIK_WindowLogger { }
+namespace TalviRen.Platform { }
