@@ -45,7 +45,7 @@ namespace RALRIVIK
             // 
             // buttonOK
             // 
-            this.buttonOK.Location = new System.Drawing.Point(213, 95);
+            this.buttonOK.Location = new System.Drawing.Point(353, 95);
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
             this.buttonOK.Text = "OK";
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
@@ -59,7 +59,7 @@ namespace RALRIVIK
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonOK;
-            this.ClientSize = new System.Drawing.Size(300, 130);
+            this.ClientSize = new System.Drawing.Size(440, 130);
             this.Controls.Add(this.labelProductName);
             this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.labelDescription);
