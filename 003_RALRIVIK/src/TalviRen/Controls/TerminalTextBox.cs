@@ -27,8 +27,13 @@ namespace TalviRen.Controls
         /// <summary>Shows text received from the far end; a line being typed stays after it.</summary>
         public void Write(string text)
         {
-            string typed = Text.Substring(_inputStart);
-            Text = Text.Substring(0, _inputStart) + text;
+            string typed = CurrentInput;
+            if (typed.Length > 0)
+            {
+                Select(_inputStart, typed.Length);
+                SelectedText = "";
+            }
+            AppendText(text);
             _inputStart = TextLength;
             AppendText(typed);
             SelectionStart = TextLength;
