@@ -28,6 +28,7 @@ namespace RALRIVIK
 		public ClassSendMsg cSendMsg;
 		public bool flagGetSettingsFromController = false;
 		public bool flagSendMessageAndWaitForResponse = false;
+		public const double ArcsecToRad = Math.PI / (180.0 * 3600.0);
 
 		public void Init(ClassStatus cStatus1, ClassExport cExport1)
 		{
@@ -234,6 +235,7 @@ namespace RALRIVIK
 			else if (xmlID == "status")
 			{
 				str = GetXMLValue(xmlDoc, "selectedTabTitle");
+				if (str.Length != 0) cStatus.selectedTabTitle = str;
 				str = GetXMLValue(xmlDoc, "width" );
 				if (str.Length != 0) cStatus.width = Convert.ToInt16(str);
 				str = GetXMLValue(xmlDoc, "height" );

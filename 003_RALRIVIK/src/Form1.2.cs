@@ -13,16 +13,6 @@ namespace RALRIVIK
 	{
 		#region   PW OBJECT AND VARIABLES
 
-		// RALRIVIK OBJECTS ----------------------
-		public ClassCommon cCommon;
-		public ClassStatus cStatus;
-
-		bool inTimerSendSecondGoto = false;
-		bool inTimerSendSecondGoto3 = false;
-		/// <summary>
-		/// The time of the last fan on/off request is stored here.
-		/// </summary>
-		DateTime dateTimeTurnFansOnOrOff = DateTime.Now;
 
 		#endregion
 

@@ -17,6 +17,7 @@ using RALRIVIK.Properties;
 using RALRIVIK.SBIG;
 using AltaNix;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using AltaNix;
 
 namespace RALRIVIK
@@ -750,12 +751,11 @@ namespace RALRIVIK
 
                 if (checkBoxMountDebugRecordLogComm.Checked)
                 {
-                    // The log is always appended. The folder checked and created is the mount
-                    // folder, while the file path comes from the logs folder.
+                    // The log is always appended, in the logs folder.
                     string fileOut = FileUtilities.DocumentsObservingDefaultLogs() + @"\MountCommunication.txt";
-                    if (!Directory.Exists(FileUtilities.DocumentsMount()))
+                    if (!Directory.Exists(FileUtilities.DocumentsObservingDefaultLogs()))
                     {
-                        Directory.CreateDirectory(FileUtilities.DocumentsMount());
+                        Directory.CreateDirectory(FileUtilities.DocumentsObservingDefaultLogs());
                     }
                     if (!File.Exists(fileOut))
                     {
@@ -825,7 +825,7 @@ namespace RALRIVIK
 
         private void siderealTechToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            cStatus.Mount = "Sitech";
+            cStatus.Mount = "SiTech";
             cStatus.selectedTabTitle = "Mount";
             MountClass.function = "SiTech";
             intializeMenu();

@@ -120,6 +120,18 @@ namespace RALRIVIK
         private int _mountPositionsSortColumn = -1;
         private bool _hasNewPositionAngle = false;
         private double _newPositionAngleDegs = 0;
+        private double _lastMountFieldRotationDegs = 0;
+        private MaximCamNS.MaximCam MaxCam = null;
+        private TalviRen.BackgroundPlateSolver _solver = null;
+        private DomeControlForm _domeForm;
+        private JoystickForm _joystickForm;
+        private GraphForm _graphForm;
+        private CatalogDemoSettingsForm _catalogDemoSettingsForm;
+        private PlateSolveCameraSettingsForm _plateSolveCameraSettingsForm;
+        private FormWaitForDome _formWaitForDome;
+        private static readonly object _writeEfaLogLock = new object();
+        private static bool _writeEfaLogFile = false;
+        private static RollingFileWriter _efaSimpleLogger = null;
         private System.ComponentModel.IContainer components = null;
 
         public Form1()
@@ -557,8 +569,8 @@ namespace RALRIVIK
             tabControl1.SuspendLayout();
 
             bool isLocalMount = false;
-            // Tabs are removed while iterating TabPages, so the collection changes under the loop.
-            foreach (TabPage localTab in tabControl1.TabPages)
+            // Tabs are removed while iterating a copy of TabPages.
+            foreach (TabPage localTab in new System.Collections.ArrayList(tabControl1.TabPages))
             {
                 if (localTab.Text.Contains("Not Assigned"))
                 {
@@ -583,7 +595,7 @@ namespace RALRIVIK
 
             // After the first removal, this loop is then followed by adding back a fixed set of
             // tabs. The order of the Add calls below is the order the tabs appear on screen.
-            foreach (TabPage localTab in tabControl1.TabPages)
+            foreach (TabPage localTab in new System.Collections.ArrayList(tabControl1.TabPages))
             {
                 tabControl1.TabPages.Remove(localTab);
             }
@@ -604,7 +616,7 @@ namespace RALRIVIK
             tabControl1.TabPages.Add(tabFocusScript);
             // The left column is rebuilt in the same way as the right one. Debug EFA is always
             // added last.
-            foreach (TabPage localTab in tabControl2.TabPages)
+            foreach (TabPage localTab in new System.Collections.ArrayList(tabControl2.TabPages))
             {
                 tabControl2.TabPages.Remove(localTab);
             }
