@@ -254,6 +254,9 @@ namespace RALRIVIK
             buttonStartAutoPlateSolve = new System.Windows.Forms.Button();
             buttonStopAutoPlateSolve = new System.Windows.Forms.Button();
             userControlMountGraphs1 = new RALRIVIK.userControlMountGraphs();
+            listViewCatalog = new System.Windows.Forms.ListView();
+            textBoxCatalogInfo = new System.Windows.Forms.TextBox();
+            panelCatalogTop = new System.Windows.Forms.Panel();
             listBoxSelectedCatalog = new System.Windows.Forms.ListBox();
             checkBoxCatalogIncludePm = new System.Windows.Forms.CheckBox();
             buttonCatalogGoto = new System.Windows.Forms.Button();
@@ -262,8 +265,8 @@ namespace RALRIVIK
             buttonMountCatalogDemoStart = new System.Windows.Forms.Button();
             buttonMountCatalogDemoStop = new System.Windows.Forms.Button();
             buttonCatalogDemoSettings = new System.Windows.Forms.Button();
-            listViewCatalog = new System.Windows.Forms.ListView();
-            textBoxCatalogInfo = new System.Windows.Forms.TextBox();
+            panelMountPositionsTop = new System.Windows.Forms.Panel();
+            listViewMountPositions = new System.Windows.Forms.ListView();
             buttonGetPositionSaveMount = new System.Windows.Forms.Button();
             buttonGetTargetSaveMount = new System.Windows.Forms.Button();
             buttonMountPositionsNew = new System.Windows.Forms.Button();
@@ -272,26 +275,29 @@ namespace RALRIVIK
             buttonMountPositionsGoto = new System.Windows.Forms.Button();
             buttonReloadMountPositions = new System.Windows.Forms.Button();
             linkLabelMountPositionsCsv = new System.Windows.Forms.LinkLabel();
-            listViewMountPositions = new System.Windows.Forms.ListView();
+            panelFocusPositionsTop = new System.Windows.Forms.Panel();
+            listViewFocus = new System.Windows.Forms.ListView();
             labelFocusSavedPositions = new System.Windows.Forms.Label();
             buttonMakeTarget = new System.Windows.Forms.Button();
             buttonFocusEdit = new System.Windows.Forms.Button();
             buttonFocusDelete = new System.Windows.Forms.Button();
             buttonFocDelete = new System.Windows.Forms.Button();
-            listViewFocus = new System.Windows.Forms.ListView();
+            panelRotatePositionsTop = new System.Windows.Forms.Panel();
+            listViewRotate = new System.Windows.Forms.ListView();
             labelRotateSavedPositions = new System.Windows.Forms.Label();
             button6 = new System.Windows.Forms.Button();
             button7 = new System.Windows.Forms.Button();
             buttonRotateDelete = new System.Windows.Forms.Button();
-            listViewRotate = new System.Windows.Forms.ListView();
+            panelDebugMountTop = new System.Windows.Forms.Panel();
+            textTerminal = new TalviRen.Controls.TerminalTextBox();
             labelSetEncodersAzmCaption = new System.Windows.Forms.Label();
             textBoxMountSetEncodersAzm = new System.Windows.Forms.TextBox();
             buttonMountSetEncoders = new System.Windows.Forms.Button();
+            buttonMountDebugHomeFindAzm = new System.Windows.Forms.Button();
+            buttonMountDebugHomeCalibrateAzm = new System.Windows.Forms.Button();
             labelSetEncodersAltCaption = new System.Windows.Forms.Label();
             textBoxMountSetEncodersAlt = new System.Windows.Forms.TextBox();
             buttonMountSetAltEncoder = new System.Windows.Forms.Button();
-            buttonMountDebugHomeFindAzm = new System.Windows.Forms.Button();
-            buttonMountDebugHomeCalibrateAzm = new System.Windows.Forms.Button();
             buttonMountDebugHomeFindAlt = new System.Windows.Forms.Button();
             buttonMountDebugHomeCalibrateAlt = new System.Windows.Forms.Button();
             labelSyncOffsetCaption = new System.Windows.Forms.Label();
@@ -318,7 +324,8 @@ namespace RALRIVIK
             checkBoxDisplayParkerCommunication = new System.Windows.Forms.CheckBox();
             checkBoxMountDebugRecordLogComm = new System.Windows.Forms.CheckBox();
             checkBoxMountDebugRecordLogStatus = new System.Windows.Forms.CheckBox();
-            textTerminal = new TalviRen.Controls.TerminalTextBox();
+            panelDebugEfaTop = new System.Windows.Forms.Panel();
+            textBoxDebug = new System.Windows.Forms.TextBox();
             checkBoxShowBytes = new System.Windows.Forms.CheckBox();
             checkBoxShowErrors = new System.Windows.Forms.CheckBox();
             checkBoxDebugPort1 = new System.Windows.Forms.CheckBox();
@@ -328,7 +335,6 @@ namespace RALRIVIK
             checkBoxDebugOnlyShowTemperature = new System.Windows.Forms.CheckBox();
             checkBoxSuspendRequestStandardData = new System.Windows.Forms.CheckBox();
             checkBoxEfaLogToFile = new System.Windows.Forms.CheckBox();
-            textBoxDebug = new System.Windows.Forms.TextBox();
             menuStrip1.SuspendLayout();
             panelRight.SuspendLayout();
             panelStatus.SuspendLayout();
@@ -356,6 +362,12 @@ namespace RALRIVIK
             tabDebugMount.SuspendLayout();
             tabDebugEFA.SuspendLayout();
             panelPlateSolveButtons.SuspendLayout();
+            panelCatalogTop.SuspendLayout();
+            panelMountPositionsTop.SuspendLayout();
+            panelFocusPositionsTop.SuspendLayout();
+            panelRotatePositionsTop.SuspendLayout();
+            panelDebugMountTop.SuspendLayout();
+            panelDebugEfaTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)numericFieldRotationOffsetDegs).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numericTargetPADegs).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numericAzmSyncOffset).BeginInit();
@@ -385,7 +397,7 @@ namespace RALRIVIK
             // 
             observingFolderToolStripMenuItem.Text = "Observing Folder";
             observingFolderToolStripMenuItem.Name = "observingFolderToolStripMenuItem";
-            observingFolderToolStripMenuItem.Click += observingFolderToolStripMenuItem_Click_1;
+            observingFolderToolStripMenuItem.Click += observingFolderToolStripMenuItem_Click;
             // 
             // exitToolStripMenuItem
             // 
@@ -698,7 +710,7 @@ namespace RALRIVIK
             // 
             // panelRight
             // 
-            panelRight.Size = new System.Drawing.Size(380, 776);
+            panelRight.Size = new System.Drawing.Size(380, 676);
             panelRight.Dock = System.Windows.Forms.DockStyle.Right;
             panelRight.Name = "panelRight";
             panelRight.TabIndex = 0;
@@ -1051,8 +1063,7 @@ namespace RALRIVIK
             // 
             // uSensor1
             // 
-            uSensor1.Location = new System.Drawing.Point(0, 0);
-            uSensor1.Size = new System.Drawing.Size(348, 528);
+            uSensor1.Dock = System.Windows.Forms.DockStyle.Fill;
             uSensor1.Name = "uSensor1";
             uSensor1.TabIndex = 27;
             uSensor1.EventTurnFansOnOff += uSensor1_EventTurnFansOnOff;
@@ -1062,8 +1073,7 @@ namespace RALRIVIK
             // 
             // uFocusScript1
             // 
-            uFocusScript1.Location = new System.Drawing.Point(0, 0);
-            uFocusScript1.Size = new System.Drawing.Size(345, 390);
+            uFocusScript1.Dock = System.Windows.Forms.DockStyle.Fill;
             uFocusScript1.Name = "uFocusScript1";
             uFocusScript1.TabIndex = 28;
             uFocusScript1.EventStart += uFocusScript1_EventStart;
@@ -2359,16 +2369,9 @@ namespace RALRIVIK
             tabPageCatalog.UseVisualStyleBackColor = true;
             tabPageCatalog.Name = "tabPageCatalog";
             tabPageCatalog.TabIndex = 174;
-            tabPageCatalog.Controls.Add(listBoxSelectedCatalog);
-            tabPageCatalog.Controls.Add(checkBoxCatalogIncludePm);
-            tabPageCatalog.Controls.Add(buttonCatalogGoto);
-            tabPageCatalog.Controls.Add(buttonCatalogAddToModel);
-            tabPageCatalog.Controls.Add(buttonClearAllPxp);
-            tabPageCatalog.Controls.Add(buttonMountCatalogDemoStart);
-            tabPageCatalog.Controls.Add(buttonMountCatalogDemoStop);
-            tabPageCatalog.Controls.Add(buttonCatalogDemoSettings);
             tabPageCatalog.Controls.Add(listViewCatalog);
             tabPageCatalog.Controls.Add(textBoxCatalogInfo);
+            tabPageCatalog.Controls.Add(panelCatalogTop);
             // 
             // tabMountPositions
             // 
@@ -2376,15 +2379,8 @@ namespace RALRIVIK
             tabMountPositions.UseVisualStyleBackColor = true;
             tabMountPositions.Name = "tabMountPositions";
             tabMountPositions.TabIndex = 175;
-            tabMountPositions.Controls.Add(buttonGetPositionSaveMount);
-            tabMountPositions.Controls.Add(buttonGetTargetSaveMount);
-            tabMountPositions.Controls.Add(buttonMountPositionsNew);
-            tabMountPositions.Controls.Add(buttonGetTargetEditMount);
-            tabMountPositions.Controls.Add(buttonGetTargetDeleteMount);
-            tabMountPositions.Controls.Add(buttonMountPositionsGoto);
-            tabMountPositions.Controls.Add(buttonReloadMountPositions);
-            tabMountPositions.Controls.Add(linkLabelMountPositionsCsv);
             tabMountPositions.Controls.Add(listViewMountPositions);
+            tabMountPositions.Controls.Add(panelMountPositionsTop);
             // 
             // tabFocusPositions
             // 
@@ -2392,12 +2388,8 @@ namespace RALRIVIK
             tabFocusPositions.UseVisualStyleBackColor = true;
             tabFocusPositions.Name = "tabFocusPositions";
             tabFocusPositions.TabIndex = 176;
-            tabFocusPositions.Controls.Add(labelFocusSavedPositions);
-            tabFocusPositions.Controls.Add(buttonMakeTarget);
-            tabFocusPositions.Controls.Add(buttonFocusEdit);
-            tabFocusPositions.Controls.Add(buttonFocusDelete);
-            tabFocusPositions.Controls.Add(buttonFocDelete);
             tabFocusPositions.Controls.Add(listViewFocus);
+            tabFocusPositions.Controls.Add(panelFocusPositionsTop);
             // 
             // tabRotatePosition
             // 
@@ -2405,11 +2397,8 @@ namespace RALRIVIK
             tabRotatePosition.UseVisualStyleBackColor = true;
             tabRotatePosition.Name = "tabRotatePosition";
             tabRotatePosition.TabIndex = 177;
-            tabRotatePosition.Controls.Add(labelRotateSavedPositions);
-            tabRotatePosition.Controls.Add(button6);
-            tabRotatePosition.Controls.Add(button7);
-            tabRotatePosition.Controls.Add(buttonRotateDelete);
             tabRotatePosition.Controls.Add(listViewRotate);
+            tabRotatePosition.Controls.Add(panelRotatePositionsTop);
             // 
             // tabDebugMount
             // 
@@ -2417,41 +2406,8 @@ namespace RALRIVIK
             tabDebugMount.UseVisualStyleBackColor = true;
             tabDebugMount.Name = "tabDebugMount";
             tabDebugMount.TabIndex = 178;
-            tabDebugMount.Controls.Add(labelSetEncodersAzmCaption);
-            tabDebugMount.Controls.Add(textBoxMountSetEncodersAzm);
-            tabDebugMount.Controls.Add(buttonMountSetEncoders);
-            tabDebugMount.Controls.Add(labelSetEncodersAltCaption);
-            tabDebugMount.Controls.Add(textBoxMountSetEncodersAlt);
-            tabDebugMount.Controls.Add(buttonMountSetAltEncoder);
-            tabDebugMount.Controls.Add(buttonMountDebugHomeFindAzm);
-            tabDebugMount.Controls.Add(buttonMountDebugHomeCalibrateAzm);
-            tabDebugMount.Controls.Add(buttonMountDebugHomeFindAlt);
-            tabDebugMount.Controls.Add(buttonMountDebugHomeCalibrateAlt);
-            tabDebugMount.Controls.Add(labelSyncOffsetCaption);
-            tabDebugMount.Controls.Add(numericAzmSyncOffset);
-            tabDebugMount.Controls.Add(numericAltSyncOffset);
-            tabDebugMount.Controls.Add(buttonApplySyncOffset);
-            tabDebugMount.Controls.Add(labelVelocityCaption);
-            tabDebugMount.Controls.Add(textBoxMountVelocityRa);
-            tabDebugMount.Controls.Add(textBoxMountVelocityDec);
-            tabDebugMount.Controls.Add(buttonMountSetVelocityBothRaDec);
-            tabDebugMount.Controls.Add(buttonMountSetVelocityBothRaDecStop);
-            tabDebugMount.Controls.Add(labelDriveAzmCaption);
-            tabDebugMount.Controls.Add(labelMountDebugDriveEnabledAzm);
-            tabDebugMount.Controls.Add(buttonMountDebugEnableAzm);
-            tabDebugMount.Controls.Add(buttonMountDebugDisableAzm);
-            tabDebugMount.Controls.Add(buttonMountDebugStopAzm);
-            tabDebugMount.Controls.Add(labelDriveAltCaption);
-            tabDebugMount.Controls.Add(labelMountDebugDriveEnabledAlt);
-            tabDebugMount.Controls.Add(buttonMountDebugEnableAlt);
-            tabDebugMount.Controls.Add(buttonMountDebugDisableAlt);
-            tabDebugMount.Controls.Add(buttonMountDebugStopAlt);
-            tabDebugMount.Controls.Add(buttonMountDebugStopBoth);
-            tabDebugMount.Controls.Add(buttonMountResetController);
-            tabDebugMount.Controls.Add(checkBoxDisplayParkerCommunication);
-            tabDebugMount.Controls.Add(checkBoxMountDebugRecordLogComm);
-            tabDebugMount.Controls.Add(checkBoxMountDebugRecordLogStatus);
             tabDebugMount.Controls.Add(textTerminal);
+            tabDebugMount.Controls.Add(panelDebugMountTop);
             // 
             // tabDebugEFA
             // 
@@ -2459,16 +2415,8 @@ namespace RALRIVIK
             tabDebugEFA.UseVisualStyleBackColor = true;
             tabDebugEFA.Name = "tabDebugEFA";
             tabDebugEFA.TabIndex = 179;
-            tabDebugEFA.Controls.Add(checkBoxShowBytes);
-            tabDebugEFA.Controls.Add(checkBoxShowErrors);
-            tabDebugEFA.Controls.Add(checkBoxDebugPort1);
-            tabDebugEFA.Controls.Add(checkBoxDebugPort2);
-            tabDebugEFA.Controls.Add(checkBoxDebugPort3);
-            tabDebugEFA.Controls.Add(checkBoxDebugDontShowTemperature);
-            tabDebugEFA.Controls.Add(checkBoxDebugOnlyShowTemperature);
-            tabDebugEFA.Controls.Add(checkBoxSuspendRequestStandardData);
-            tabDebugEFA.Controls.Add(checkBoxEfaLogToFile);
             tabDebugEFA.Controls.Add(textBoxDebug);
+            tabDebugEFA.Controls.Add(panelDebugEfaTop);
             // 
             // panelPlateSolveButtons
             // 
@@ -2503,674 +2451,771 @@ namespace RALRIVIK
             userControlMountGraphs1.Name = "userControlMountGraphs1";
             userControlMountGraphs1.TabIndex = 183;
             // 
+            // listViewCatalog
+            // 
+            listViewCatalog.View = System.Windows.Forms.View.Details;
+            listViewCatalog.FullRowSelect = true;
+            listViewCatalog.HideSelection = false;
+            listViewCatalog.Dock = System.Windows.Forms.DockStyle.Fill;
+            listViewCatalog.MultiSelect = false;
+            listViewCatalog.Name = "listViewCatalog";
+            listViewCatalog.TabIndex = 184;
+            // 
+            // textBoxCatalogInfo
+            // 
+            textBoxCatalogInfo.Size = new System.Drawing.Size(210, 600);
+            textBoxCatalogInfo.Dock = System.Windows.Forms.DockStyle.Right;
+            textBoxCatalogInfo.Multiline = true;
+            textBoxCatalogInfo.ReadOnly = true;
+            textBoxCatalogInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            textBoxCatalogInfo.Name = "textBoxCatalogInfo";
+            textBoxCatalogInfo.TabIndex = 185;
+            // 
+            // panelCatalogTop
+            // 
+            panelCatalogTop.Size = new System.Drawing.Size(556, 96);
+            panelCatalogTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelCatalogTop.Name = "panelCatalogTop";
+            panelCatalogTop.TabIndex = 186;
+            panelCatalogTop.Controls.Add(listBoxSelectedCatalog);
+            panelCatalogTop.Controls.Add(checkBoxCatalogIncludePm);
+            panelCatalogTop.Controls.Add(buttonCatalogGoto);
+            panelCatalogTop.Controls.Add(buttonCatalogAddToModel);
+            panelCatalogTop.Controls.Add(buttonClearAllPxp);
+            panelCatalogTop.Controls.Add(buttonMountCatalogDemoStart);
+            panelCatalogTop.Controls.Add(buttonMountCatalogDemoStop);
+            panelCatalogTop.Controls.Add(buttonCatalogDemoSettings);
+            // 
             // listBoxSelectedCatalog
             // 
             listBoxSelectedCatalog.Location = new System.Drawing.Point(6, 6);
-            listBoxSelectedCatalog.Size = new System.Drawing.Size(200, 56);
+            listBoxSelectedCatalog.Size = new System.Drawing.Size(180, 56);
             listBoxSelectedCatalog.Items.AddRange(new object[] { "Navigation Stars", "Messier Objects", "Solar System" });
             listBoxSelectedCatalog.Name = "listBoxSelectedCatalog";
-            listBoxSelectedCatalog.TabIndex = 184;
+            listBoxSelectedCatalog.TabIndex = 187;
             listBoxSelectedCatalog.SelectedIndexChanged += ListBoxSelectedCatalog_SelectedIndexChanged;
             // 
             // checkBoxCatalogIncludePm
             // 
-            checkBoxCatalogIncludePm.Location = new System.Drawing.Point(214, 6);
+            checkBoxCatalogIncludePm.Location = new System.Drawing.Point(192, 6);
             checkBoxCatalogIncludePm.Size = new System.Drawing.Size(200, 22);
             checkBoxCatalogIncludePm.Text = "Include proper motion";
             checkBoxCatalogIncludePm.Name = "checkBoxCatalogIncludePm";
-            checkBoxCatalogIncludePm.TabIndex = 185;
+            checkBoxCatalogIncludePm.TabIndex = 188;
             checkBoxCatalogIncludePm.CheckedChanged += checkBoxCatalogIncludePm_CheckedChanged;
             // 
             // buttonCatalogGoto
             // 
-            buttonCatalogGoto.Location = new System.Drawing.Point(214, 34);
-            buttonCatalogGoto.Size = new System.Drawing.Size(90, 26);
+            buttonCatalogGoto.Location = new System.Drawing.Point(192, 34);
+            buttonCatalogGoto.Size = new System.Drawing.Size(70, 26);
             buttonCatalogGoto.Text = "GOTO";
             buttonCatalogGoto.Name = "buttonCatalogGoto";
-            buttonCatalogGoto.TabIndex = 186;
+            buttonCatalogGoto.TabIndex = 189;
             buttonCatalogGoto.Click += buttonCatalogGoto_Click;
             // 
             // buttonCatalogAddToModel
             // 
-            buttonCatalogAddToModel.Location = new System.Drawing.Point(308, 34);
-            buttonCatalogAddToModel.Size = new System.Drawing.Size(120, 26);
+            buttonCatalogAddToModel.Location = new System.Drawing.Point(266, 34);
+            buttonCatalogAddToModel.Size = new System.Drawing.Size(110, 26);
             buttonCatalogAddToModel.Text = "ADD TO MODEL";
             buttonCatalogAddToModel.Name = "buttonCatalogAddToModel";
-            buttonCatalogAddToModel.TabIndex = 187;
+            buttonCatalogAddToModel.TabIndex = 190;
             buttonCatalogAddToModel.Click += buttonCatalogAddToModel_Click;
             // 
             // buttonClearAllPxp
             // 
-            buttonClearAllPxp.Location = new System.Drawing.Point(432, 34);
-            buttonClearAllPxp.Size = new System.Drawing.Size(120, 26);
+            buttonClearAllPxp.Location = new System.Drawing.Point(380, 34);
+            buttonClearAllPxp.Size = new System.Drawing.Size(110, 26);
             buttonClearAllPxp.Text = "CLEAR MODEL";
             buttonClearAllPxp.Name = "buttonClearAllPxp";
-            buttonClearAllPxp.TabIndex = 188;
+            buttonClearAllPxp.TabIndex = 191;
             buttonClearAllPxp.Click += buttonClearAllPxp_Click;
             // 
             // buttonMountCatalogDemoStart
             // 
-            buttonMountCatalogDemoStart.Location = new System.Drawing.Point(214, 64);
-            buttonMountCatalogDemoStart.Size = new System.Drawing.Size(90, 26);
-            buttonMountCatalogDemoStart.Text = "DEMO START";
+            buttonMountCatalogDemoStart.Location = new System.Drawing.Point(192, 64);
+            buttonMountCatalogDemoStart.Size = new System.Drawing.Size(70, 26);
+            buttonMountCatalogDemoStart.Text = "DEMO";
             buttonMountCatalogDemoStart.Name = "buttonMountCatalogDemoStart";
-            buttonMountCatalogDemoStart.TabIndex = 189;
+            buttonMountCatalogDemoStart.TabIndex = 192;
             buttonMountCatalogDemoStart.Click += buttonMountCatalogDemoStart_Click;
             // 
             // buttonMountCatalogDemoStop
             // 
-            buttonMountCatalogDemoStop.Location = new System.Drawing.Point(308, 64);
-            buttonMountCatalogDemoStop.Size = new System.Drawing.Size(120, 26);
+            buttonMountCatalogDemoStop.Location = new System.Drawing.Point(266, 64);
+            buttonMountCatalogDemoStop.Size = new System.Drawing.Size(110, 26);
             buttonMountCatalogDemoStop.Text = "DEMO STOP";
             buttonMountCatalogDemoStop.Name = "buttonMountCatalogDemoStop";
-            buttonMountCatalogDemoStop.TabIndex = 190;
+            buttonMountCatalogDemoStop.TabIndex = 193;
             buttonMountCatalogDemoStop.Click += buttonMountCatalogDemoStop_Click;
             // 
             // buttonCatalogDemoSettings
             // 
-            buttonCatalogDemoSettings.Location = new System.Drawing.Point(432, 64);
-            buttonCatalogDemoSettings.Size = new System.Drawing.Size(120, 26);
+            buttonCatalogDemoSettings.Location = new System.Drawing.Point(380, 64);
+            buttonCatalogDemoSettings.Size = new System.Drawing.Size(110, 26);
             buttonCatalogDemoSettings.Text = "DEMO SETTINGS";
             buttonCatalogDemoSettings.Name = "buttonCatalogDemoSettings";
-            buttonCatalogDemoSettings.TabIndex = 191;
+            buttonCatalogDemoSettings.TabIndex = 194;
             buttonCatalogDemoSettings.Click += buttonCatalogDemoSettings_Click;
             // 
-            // listViewCatalog
+            // panelMountPositionsTop
             // 
-            listViewCatalog.Location = new System.Drawing.Point(6, 96);
-            listViewCatalog.Size = new System.Drawing.Size(450, 640);
-            listViewCatalog.View = System.Windows.Forms.View.Details;
-            listViewCatalog.FullRowSelect = true;
-            listViewCatalog.HideSelection = false;
-            listViewCatalog.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            listViewCatalog.MultiSelect = false;
-            listViewCatalog.Name = "listViewCatalog";
-            listViewCatalog.TabIndex = 192;
+            panelMountPositionsTop.Size = new System.Drawing.Size(556, 64);
+            panelMountPositionsTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelMountPositionsTop.Name = "panelMountPositionsTop";
+            panelMountPositionsTop.TabIndex = 195;
+            panelMountPositionsTop.Controls.Add(buttonGetPositionSaveMount);
+            panelMountPositionsTop.Controls.Add(buttonGetTargetSaveMount);
+            panelMountPositionsTop.Controls.Add(buttonMountPositionsNew);
+            panelMountPositionsTop.Controls.Add(buttonGetTargetEditMount);
+            panelMountPositionsTop.Controls.Add(buttonGetTargetDeleteMount);
+            panelMountPositionsTop.Controls.Add(buttonMountPositionsGoto);
+            panelMountPositionsTop.Controls.Add(buttonReloadMountPositions);
+            panelMountPositionsTop.Controls.Add(linkLabelMountPositionsCsv);
             // 
-            // textBoxCatalogInfo
+            // listViewMountPositions
             // 
-            textBoxCatalogInfo.Location = new System.Drawing.Point(462, 96);
-            textBoxCatalogInfo.Size = new System.Drawing.Size(238, 640);
-            textBoxCatalogInfo.Multiline = true;
-            textBoxCatalogInfo.ReadOnly = true;
-            textBoxCatalogInfo.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            textBoxCatalogInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            textBoxCatalogInfo.Name = "textBoxCatalogInfo";
-            textBoxCatalogInfo.TabIndex = 193;
+            listViewMountPositions.View = System.Windows.Forms.View.Details;
+            listViewMountPositions.FullRowSelect = true;
+            listViewMountPositions.HideSelection = false;
+            listViewMountPositions.Dock = System.Windows.Forms.DockStyle.Fill;
+            listViewMountPositions.Name = "listViewMountPositions";
+            listViewMountPositions.TabIndex = 196;
+            listViewMountPositions.ColumnClick += ListViewMountPositions_ColumnClick;
             // 
             // buttonGetPositionSaveMount
             // 
             buttonGetPositionSaveMount.Location = new System.Drawing.Point(6, 6);
-            buttonGetPositionSaveMount.Size = new System.Drawing.Size(130, 26);
+            buttonGetPositionSaveMount.Size = new System.Drawing.Size(110, 26);
             buttonGetPositionSaveMount.Text = "SAVE POSITION";
             buttonGetPositionSaveMount.Name = "buttonGetPositionSaveMount";
-            buttonGetPositionSaveMount.TabIndex = 194;
+            buttonGetPositionSaveMount.TabIndex = 197;
             buttonGetPositionSaveMount.Click += buttonGetPositionSaveMount_Click;
             // 
             // buttonGetTargetSaveMount
             // 
-            buttonGetTargetSaveMount.Location = new System.Drawing.Point(140, 6);
-            buttonGetTargetSaveMount.Size = new System.Drawing.Size(120, 26);
+            buttonGetTargetSaveMount.Location = new System.Drawing.Point(120, 6);
+            buttonGetTargetSaveMount.Size = new System.Drawing.Size(100, 26);
             buttonGetTargetSaveMount.Text = "SAVE TARGET";
             buttonGetTargetSaveMount.Name = "buttonGetTargetSaveMount";
-            buttonGetTargetSaveMount.TabIndex = 195;
+            buttonGetTargetSaveMount.TabIndex = 198;
             buttonGetTargetSaveMount.Click += buttonGetTargetSaveMount_Click;
             // 
             // buttonMountPositionsNew
             // 
-            buttonMountPositionsNew.Location = new System.Drawing.Point(264, 6);
-            buttonMountPositionsNew.Size = new System.Drawing.Size(80, 26);
+            buttonMountPositionsNew.Location = new System.Drawing.Point(224, 6);
+            buttonMountPositionsNew.Size = new System.Drawing.Size(70, 26);
             buttonMountPositionsNew.Text = "NEW";
             buttonMountPositionsNew.Name = "buttonMountPositionsNew";
-            buttonMountPositionsNew.TabIndex = 196;
+            buttonMountPositionsNew.TabIndex = 199;
             buttonMountPositionsNew.Click += buttonMountPositionsNew_Click;
             // 
             // buttonGetTargetEditMount
             // 
-            buttonGetTargetEditMount.Location = new System.Drawing.Point(348, 6);
-            buttonGetTargetEditMount.Size = new System.Drawing.Size(80, 26);
+            buttonGetTargetEditMount.Location = new System.Drawing.Point(298, 6);
+            buttonGetTargetEditMount.Size = new System.Drawing.Size(70, 26);
             buttonGetTargetEditMount.Text = "EDIT";
             buttonGetTargetEditMount.Name = "buttonGetTargetEditMount";
-            buttonGetTargetEditMount.TabIndex = 197;
+            buttonGetTargetEditMount.TabIndex = 200;
             buttonGetTargetEditMount.Click += buttonGetTargetEditMount_Click;
             // 
             // buttonGetTargetDeleteMount
             // 
-            buttonGetTargetDeleteMount.Location = new System.Drawing.Point(432, 6);
-            buttonGetTargetDeleteMount.Size = new System.Drawing.Size(80, 26);
+            buttonGetTargetDeleteMount.Location = new System.Drawing.Point(372, 6);
+            buttonGetTargetDeleteMount.Size = new System.Drawing.Size(70, 26);
             buttonGetTargetDeleteMount.Text = "DELETE";
             buttonGetTargetDeleteMount.Name = "buttonGetTargetDeleteMount";
-            buttonGetTargetDeleteMount.TabIndex = 198;
+            buttonGetTargetDeleteMount.TabIndex = 201;
             buttonGetTargetDeleteMount.Click += buttonGetTargetDeleteMount_Click;
             // 
             // buttonMountPositionsGoto
             // 
-            buttonMountPositionsGoto.Location = new System.Drawing.Point(516, 6);
-            buttonMountPositionsGoto.Size = new System.Drawing.Size(80, 26);
+            buttonMountPositionsGoto.Location = new System.Drawing.Point(446, 6);
+            buttonMountPositionsGoto.Size = new System.Drawing.Size(70, 26);
             buttonMountPositionsGoto.Text = "GOTO";
             buttonMountPositionsGoto.Name = "buttonMountPositionsGoto";
-            buttonMountPositionsGoto.TabIndex = 199;
+            buttonMountPositionsGoto.TabIndex = 202;
             buttonMountPositionsGoto.Click += buttonMountPositionsGoto_Click;
             // 
             // buttonReloadMountPositions
             // 
-            buttonReloadMountPositions.Location = new System.Drawing.Point(600, 6);
-            buttonReloadMountPositions.Size = new System.Drawing.Size(90, 26);
+            buttonReloadMountPositions.Location = new System.Drawing.Point(6, 36);
+            buttonReloadMountPositions.Size = new System.Drawing.Size(70, 26);
             buttonReloadMountPositions.Text = "RELOAD";
             buttonReloadMountPositions.Name = "buttonReloadMountPositions";
-            buttonReloadMountPositions.TabIndex = 200;
+            buttonReloadMountPositions.TabIndex = 203;
             buttonReloadMountPositions.Click += ButtonReloadMountPositions_Click;
             // 
             // linkLabelMountPositionsCsv
             // 
-            linkLabelMountPositionsCsv.Location = new System.Drawing.Point(6, 38);
+            linkLabelMountPositionsCsv.Location = new System.Drawing.Point(84, 42);
             linkLabelMountPositionsCsv.Size = new System.Drawing.Size(300, 18);
             linkLabelMountPositionsCsv.Text = "MountPosition.csv";
             linkLabelMountPositionsCsv.Name = "linkLabelMountPositionsCsv";
-            linkLabelMountPositionsCsv.TabIndex = 201;
+            linkLabelMountPositionsCsv.TabIndex = 204;
             linkLabelMountPositionsCsv.LinkClicked += LinkLabelMountPositionsCsv_LinkClicked;
             // 
-            // listViewMountPositions
+            // panelFocusPositionsTop
             // 
-            listViewMountPositions.Location = new System.Drawing.Point(6, 60);
-            listViewMountPositions.Size = new System.Drawing.Size(694, 676);
-            listViewMountPositions.View = System.Windows.Forms.View.Details;
-            listViewMountPositions.FullRowSelect = true;
-            listViewMountPositions.HideSelection = false;
-            listViewMountPositions.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            listViewMountPositions.Name = "listViewMountPositions";
-            listViewMountPositions.TabIndex = 202;
-            listViewMountPositions.ColumnClick += ListViewMountPositions_ColumnClick;
+            panelFocusPositionsTop.Size = new System.Drawing.Size(556, 34);
+            panelFocusPositionsTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelFocusPositionsTop.Name = "panelFocusPositionsTop";
+            panelFocusPositionsTop.TabIndex = 205;
+            panelFocusPositionsTop.Controls.Add(labelFocusSavedPositions);
+            panelFocusPositionsTop.Controls.Add(buttonMakeTarget);
+            panelFocusPositionsTop.Controls.Add(buttonFocusEdit);
+            panelFocusPositionsTop.Controls.Add(buttonFocusDelete);
+            panelFocusPositionsTop.Controls.Add(buttonFocDelete);
+            // 
+            // listViewFocus
+            // 
+            listViewFocus.View = System.Windows.Forms.View.Details;
+            listViewFocus.FullRowSelect = true;
+            listViewFocus.HideSelection = false;
+            listViewFocus.Dock = System.Windows.Forms.DockStyle.Fill;
+            listViewFocus.Name = "listViewFocus";
+            listViewFocus.TabIndex = 206;
             // 
             // labelFocusSavedPositions
             // 
             labelFocusSavedPositions.Location = new System.Drawing.Point(6, 8);
-            labelFocusSavedPositions.Size = new System.Drawing.Size(200, 18);
+            labelFocusSavedPositions.Size = new System.Drawing.Size(150, 18);
             labelFocusSavedPositions.Text = "Focus Saved Positions";
             labelFocusSavedPositions.Name = "labelFocusSavedPositions";
-            labelFocusSavedPositions.TabIndex = 203;
+            labelFocusSavedPositions.TabIndex = 207;
             // 
             // buttonMakeTarget
             // 
-            buttonMakeTarget.Location = new System.Drawing.Point(210, 4);
-            buttonMakeTarget.Size = new System.Drawing.Size(110, 26);
+            buttonMakeTarget.Location = new System.Drawing.Point(160, 4);
+            buttonMakeTarget.Size = new System.Drawing.Size(90, 26);
             buttonMakeTarget.Text = "MAKE TARGET";
             buttonMakeTarget.Name = "buttonMakeTarget";
-            buttonMakeTarget.TabIndex = 204;
+            buttonMakeTarget.TabIndex = 208;
             buttonMakeTarget.Click += buttonMakeTarget_Click;
             // 
             // buttonFocusEdit
             // 
-            buttonFocusEdit.Location = new System.Drawing.Point(324, 4);
-            buttonFocusEdit.Size = new System.Drawing.Size(80, 26);
+            buttonFocusEdit.Location = new System.Drawing.Point(254, 4);
+            buttonFocusEdit.Size = new System.Drawing.Size(60, 26);
             buttonFocusEdit.Text = "EDIT";
             buttonFocusEdit.Name = "buttonFocusEdit";
-            buttonFocusEdit.TabIndex = 205;
+            buttonFocusEdit.TabIndex = 209;
             buttonFocusEdit.Click += buttonFocusEdit_Click;
             // 
             // buttonFocusDelete
             // 
-            buttonFocusDelete.Location = new System.Drawing.Point(408, 4);
-            buttonFocusDelete.Size = new System.Drawing.Size(80, 26);
+            buttonFocusDelete.Location = new System.Drawing.Point(318, 4);
+            buttonFocusDelete.Size = new System.Drawing.Size(70, 26);
             buttonFocusDelete.Text = "DELETE";
             buttonFocusDelete.Name = "buttonFocusDelete";
-            buttonFocusDelete.TabIndex = 206;
+            buttonFocusDelete.TabIndex = 210;
             buttonFocusDelete.Click += buttonFocusDelete_Click;
             // 
             // buttonFocDelete
             // 
-            buttonFocDelete.Location = new System.Drawing.Point(492, 4);
-            buttonFocDelete.Size = new System.Drawing.Size(120, 26);
+            buttonFocDelete.Location = new System.Drawing.Point(392, 4);
+            buttonFocDelete.Size = new System.Drawing.Size(100, 26);
             buttonFocDelete.Text = "DELETE ROWS";
             buttonFocDelete.Name = "buttonFocDelete";
-            buttonFocDelete.TabIndex = 207;
+            buttonFocDelete.TabIndex = 211;
             buttonFocDelete.Click += buttonFocDelete_Click;
             // 
-            // listViewFocus
+            // panelRotatePositionsTop
             // 
-            listViewFocus.Location = new System.Drawing.Point(6, 36);
-            listViewFocus.Size = new System.Drawing.Size(694, 700);
-            listViewFocus.View = System.Windows.Forms.View.Details;
-            listViewFocus.FullRowSelect = true;
-            listViewFocus.HideSelection = false;
-            listViewFocus.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            listViewFocus.Name = "listViewFocus";
-            listViewFocus.TabIndex = 208;
+            panelRotatePositionsTop.Size = new System.Drawing.Size(556, 34);
+            panelRotatePositionsTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelRotatePositionsTop.Name = "panelRotatePositionsTop";
+            panelRotatePositionsTop.TabIndex = 212;
+            panelRotatePositionsTop.Controls.Add(labelRotateSavedPositions);
+            panelRotatePositionsTop.Controls.Add(button6);
+            panelRotatePositionsTop.Controls.Add(button7);
+            panelRotatePositionsTop.Controls.Add(buttonRotateDelete);
+            // 
+            // listViewRotate
+            // 
+            listViewRotate.View = System.Windows.Forms.View.Details;
+            listViewRotate.FullRowSelect = true;
+            listViewRotate.HideSelection = false;
+            listViewRotate.Dock = System.Windows.Forms.DockStyle.Fill;
+            listViewRotate.Name = "listViewRotate";
+            listViewRotate.TabIndex = 213;
             // 
             // labelRotateSavedPositions
             // 
             labelRotateSavedPositions.Location = new System.Drawing.Point(6, 8);
-            labelRotateSavedPositions.Size = new System.Drawing.Size(200, 18);
+            labelRotateSavedPositions.Size = new System.Drawing.Size(150, 18);
             labelRotateSavedPositions.Text = "Rotate Saved Positions";
             labelRotateSavedPositions.Name = "labelRotateSavedPositions";
-            labelRotateSavedPositions.TabIndex = 209;
+            labelRotateSavedPositions.TabIndex = 214;
             // 
             // button6
             // 
-            button6.Location = new System.Drawing.Point(324, 4);
-            button6.Size = new System.Drawing.Size(80, 26);
+            button6.Location = new System.Drawing.Point(254, 4);
+            button6.Size = new System.Drawing.Size(60, 26);
             button6.Text = "EDIT";
             button6.Name = "button6";
-            button6.TabIndex = 210;
+            button6.TabIndex = 215;
             button6.Click += button6_Click;
             // 
             // button7
             // 
-            button7.Location = new System.Drawing.Point(408, 4);
-            button7.Size = new System.Drawing.Size(80, 26);
+            button7.Location = new System.Drawing.Point(318, 4);
+            button7.Size = new System.Drawing.Size(70, 26);
             button7.Text = "DELETE";
             button7.Name = "button7";
-            button7.TabIndex = 211;
+            button7.TabIndex = 216;
             button7.Click += button7_Click;
             // 
             // buttonRotateDelete
             // 
-            buttonRotateDelete.Location = new System.Drawing.Point(492, 4);
-            buttonRotateDelete.Size = new System.Drawing.Size(120, 26);
+            buttonRotateDelete.Location = new System.Drawing.Point(392, 4);
+            buttonRotateDelete.Size = new System.Drawing.Size(100, 26);
             buttonRotateDelete.Text = "DELETE ROWS";
             buttonRotateDelete.Name = "buttonRotateDelete";
-            buttonRotateDelete.TabIndex = 212;
+            buttonRotateDelete.TabIndex = 217;
             buttonRotateDelete.Click += buttonRotateDelete_Click;
             // 
-            // listViewRotate
+            // panelDebugMountTop
             // 
-            listViewRotate.Location = new System.Drawing.Point(6, 36);
-            listViewRotate.Size = new System.Drawing.Size(694, 700);
-            listViewRotate.View = System.Windows.Forms.View.Details;
-            listViewRotate.FullRowSelect = true;
-            listViewRotate.HideSelection = false;
-            listViewRotate.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            listViewRotate.Name = "listViewRotate";
-            listViewRotate.TabIndex = 213;
+            panelDebugMountTop.Size = new System.Drawing.Size(556, 206);
+            panelDebugMountTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelDebugMountTop.Name = "panelDebugMountTop";
+            panelDebugMountTop.TabIndex = 218;
+            panelDebugMountTop.Controls.Add(labelSetEncodersAzmCaption);
+            panelDebugMountTop.Controls.Add(textBoxMountSetEncodersAzm);
+            panelDebugMountTop.Controls.Add(buttonMountSetEncoders);
+            panelDebugMountTop.Controls.Add(buttonMountDebugHomeFindAzm);
+            panelDebugMountTop.Controls.Add(buttonMountDebugHomeCalibrateAzm);
+            panelDebugMountTop.Controls.Add(labelSetEncodersAltCaption);
+            panelDebugMountTop.Controls.Add(textBoxMountSetEncodersAlt);
+            panelDebugMountTop.Controls.Add(buttonMountSetAltEncoder);
+            panelDebugMountTop.Controls.Add(buttonMountDebugHomeFindAlt);
+            panelDebugMountTop.Controls.Add(buttonMountDebugHomeCalibrateAlt);
+            panelDebugMountTop.Controls.Add(labelSyncOffsetCaption);
+            panelDebugMountTop.Controls.Add(numericAzmSyncOffset);
+            panelDebugMountTop.Controls.Add(numericAltSyncOffset);
+            panelDebugMountTop.Controls.Add(buttonApplySyncOffset);
+            panelDebugMountTop.Controls.Add(labelVelocityCaption);
+            panelDebugMountTop.Controls.Add(textBoxMountVelocityRa);
+            panelDebugMountTop.Controls.Add(textBoxMountVelocityDec);
+            panelDebugMountTop.Controls.Add(buttonMountSetVelocityBothRaDec);
+            panelDebugMountTop.Controls.Add(buttonMountSetVelocityBothRaDecStop);
+            panelDebugMountTop.Controls.Add(labelDriveAzmCaption);
+            panelDebugMountTop.Controls.Add(labelMountDebugDriveEnabledAzm);
+            panelDebugMountTop.Controls.Add(buttonMountDebugEnableAzm);
+            panelDebugMountTop.Controls.Add(buttonMountDebugDisableAzm);
+            panelDebugMountTop.Controls.Add(buttonMountDebugStopAzm);
+            panelDebugMountTop.Controls.Add(labelDriveAltCaption);
+            panelDebugMountTop.Controls.Add(labelMountDebugDriveEnabledAlt);
+            panelDebugMountTop.Controls.Add(buttonMountDebugEnableAlt);
+            panelDebugMountTop.Controls.Add(buttonMountDebugDisableAlt);
+            panelDebugMountTop.Controls.Add(buttonMountDebugStopAlt);
+            panelDebugMountTop.Controls.Add(buttonMountDebugStopBoth);
+            panelDebugMountTop.Controls.Add(buttonMountResetController);
+            panelDebugMountTop.Controls.Add(checkBoxDisplayParkerCommunication);
+            panelDebugMountTop.Controls.Add(checkBoxMountDebugRecordLogComm);
+            panelDebugMountTop.Controls.Add(checkBoxMountDebugRecordLogStatus);
+            // 
+            // textTerminal
+            // 
+            textTerminal.Dock = System.Windows.Forms.DockStyle.Fill;
+            textTerminal.Multiline = true;
+            textTerminal.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            textTerminal.Name = "textTerminal";
+            textTerminal.TabIndex = 219;
+            textTerminal.CommandEntered += TextTerminal_CommandEntered;
             // 
             // labelSetEncodersAzmCaption
             // 
             labelSetEncodersAzmCaption.Location = new System.Drawing.Point(6, 8);
-            labelSetEncodersAzmCaption.Size = new System.Drawing.Size(120, 18);
+            labelSetEncodersAzmCaption.Size = new System.Drawing.Size(110, 18);
             labelSetEncodersAzmCaption.Text = "Azimuth enc. (°)";
             labelSetEncodersAzmCaption.Name = "labelSetEncodersAzmCaption";
-            labelSetEncodersAzmCaption.TabIndex = 214;
+            labelSetEncodersAzmCaption.TabIndex = 220;
             // 
             // textBoxMountSetEncodersAzm
             // 
-            textBoxMountSetEncodersAzm.Location = new System.Drawing.Point(128, 6);
-            textBoxMountSetEncodersAzm.Size = new System.Drawing.Size(80, 20);
+            textBoxMountSetEncodersAzm.Location = new System.Drawing.Point(118, 6);
+            textBoxMountSetEncodersAzm.Size = new System.Drawing.Size(70, 20);
             textBoxMountSetEncodersAzm.Name = "textBoxMountSetEncodersAzm";
-            textBoxMountSetEncodersAzm.TabIndex = 215;
+            textBoxMountSetEncodersAzm.TabIndex = 221;
             // 
             // buttonMountSetEncoders
             // 
-            buttonMountSetEncoders.Location = new System.Drawing.Point(212, 4);
-            buttonMountSetEncoders.Size = new System.Drawing.Size(110, 26);
+            buttonMountSetEncoders.Location = new System.Drawing.Point(192, 4);
+            buttonMountSetEncoders.Size = new System.Drawing.Size(80, 26);
             buttonMountSetEncoders.Text = "SET AZM";
             buttonMountSetEncoders.Name = "buttonMountSetEncoders";
-            buttonMountSetEncoders.TabIndex = 216;
+            buttonMountSetEncoders.TabIndex = 222;
             buttonMountSetEncoders.Click += buttonMountSetEncoders_Click;
-            // 
-            // labelSetEncodersAltCaption
-            // 
-            labelSetEncodersAltCaption.Location = new System.Drawing.Point(6, 36);
-            labelSetEncodersAltCaption.Size = new System.Drawing.Size(120, 18);
-            labelSetEncodersAltCaption.Text = "Altitude enc. (°)";
-            labelSetEncodersAltCaption.Name = "labelSetEncodersAltCaption";
-            labelSetEncodersAltCaption.TabIndex = 217;
-            // 
-            // textBoxMountSetEncodersAlt
-            // 
-            textBoxMountSetEncodersAlt.Location = new System.Drawing.Point(128, 34);
-            textBoxMountSetEncodersAlt.Size = new System.Drawing.Size(80, 20);
-            textBoxMountSetEncodersAlt.Name = "textBoxMountSetEncodersAlt";
-            textBoxMountSetEncodersAlt.TabIndex = 218;
-            // 
-            // buttonMountSetAltEncoder
-            // 
-            buttonMountSetAltEncoder.Location = new System.Drawing.Point(212, 32);
-            buttonMountSetAltEncoder.Size = new System.Drawing.Size(110, 26);
-            buttonMountSetAltEncoder.Text = "SET ALT";
-            buttonMountSetAltEncoder.Name = "buttonMountSetAltEncoder";
-            buttonMountSetAltEncoder.TabIndex = 219;
-            buttonMountSetAltEncoder.Click += buttonMountSetAltEncoder_Click;
             // 
             // buttonMountDebugHomeFindAzm
             // 
-            buttonMountDebugHomeFindAzm.Location = new System.Drawing.Point(330, 4);
+            buttonMountDebugHomeFindAzm.Location = new System.Drawing.Point(276, 4);
             buttonMountDebugHomeFindAzm.Size = new System.Drawing.Size(120, 26);
             buttonMountDebugHomeFindAzm.Text = "FIND HOME AZM";
             buttonMountDebugHomeFindAzm.Name = "buttonMountDebugHomeFindAzm";
-            buttonMountDebugHomeFindAzm.TabIndex = 220;
+            buttonMountDebugHomeFindAzm.TabIndex = 223;
             buttonMountDebugHomeFindAzm.Click += ButtonMountDebugHomeFindAzm_Click;
             // 
             // buttonMountDebugHomeCalibrateAzm
             // 
-            buttonMountDebugHomeCalibrateAzm.Location = new System.Drawing.Point(454, 4);
+            buttonMountDebugHomeCalibrateAzm.Location = new System.Drawing.Point(400, 4);
             buttonMountDebugHomeCalibrateAzm.Size = new System.Drawing.Size(150, 26);
             buttonMountDebugHomeCalibrateAzm.Text = "CALIBRATE HOME AZM";
             buttonMountDebugHomeCalibrateAzm.Name = "buttonMountDebugHomeCalibrateAzm";
-            buttonMountDebugHomeCalibrateAzm.TabIndex = 221;
+            buttonMountDebugHomeCalibrateAzm.TabIndex = 224;
             buttonMountDebugHomeCalibrateAzm.Click += buttonMountDebugHomeCalibrateAzm_Click;
+            // 
+            // labelSetEncodersAltCaption
+            // 
+            labelSetEncodersAltCaption.Location = new System.Drawing.Point(6, 36);
+            labelSetEncodersAltCaption.Size = new System.Drawing.Size(110, 18);
+            labelSetEncodersAltCaption.Text = "Altitude enc. (°)";
+            labelSetEncodersAltCaption.Name = "labelSetEncodersAltCaption";
+            labelSetEncodersAltCaption.TabIndex = 225;
+            // 
+            // textBoxMountSetEncodersAlt
+            // 
+            textBoxMountSetEncodersAlt.Location = new System.Drawing.Point(118, 34);
+            textBoxMountSetEncodersAlt.Size = new System.Drawing.Size(70, 20);
+            textBoxMountSetEncodersAlt.Name = "textBoxMountSetEncodersAlt";
+            textBoxMountSetEncodersAlt.TabIndex = 226;
+            // 
+            // buttonMountSetAltEncoder
+            // 
+            buttonMountSetAltEncoder.Location = new System.Drawing.Point(192, 32);
+            buttonMountSetAltEncoder.Size = new System.Drawing.Size(80, 26);
+            buttonMountSetAltEncoder.Text = "SET ALT";
+            buttonMountSetAltEncoder.Name = "buttonMountSetAltEncoder";
+            buttonMountSetAltEncoder.TabIndex = 227;
+            buttonMountSetAltEncoder.Click += buttonMountSetAltEncoder_Click;
             // 
             // buttonMountDebugHomeFindAlt
             // 
-            buttonMountDebugHomeFindAlt.Location = new System.Drawing.Point(330, 32);
+            buttonMountDebugHomeFindAlt.Location = new System.Drawing.Point(276, 32);
             buttonMountDebugHomeFindAlt.Size = new System.Drawing.Size(120, 26);
             buttonMountDebugHomeFindAlt.Text = "FIND HOME ALT";
             buttonMountDebugHomeFindAlt.Name = "buttonMountDebugHomeFindAlt";
-            buttonMountDebugHomeFindAlt.TabIndex = 222;
+            buttonMountDebugHomeFindAlt.TabIndex = 228;
             buttonMountDebugHomeFindAlt.Click += ButtonMountDebugHomeFindAlt_Click;
             // 
             // buttonMountDebugHomeCalibrateAlt
             // 
-            buttonMountDebugHomeCalibrateAlt.Location = new System.Drawing.Point(454, 32);
+            buttonMountDebugHomeCalibrateAlt.Location = new System.Drawing.Point(400, 32);
             buttonMountDebugHomeCalibrateAlt.Size = new System.Drawing.Size(150, 26);
             buttonMountDebugHomeCalibrateAlt.Text = "CALIBRATE HOME ALT";
             buttonMountDebugHomeCalibrateAlt.Name = "buttonMountDebugHomeCalibrateAlt";
-            buttonMountDebugHomeCalibrateAlt.TabIndex = 223;
+            buttonMountDebugHomeCalibrateAlt.TabIndex = 229;
             buttonMountDebugHomeCalibrateAlt.Click += buttonMountDebugHomeCalibrateAlt_Click;
             // 
             // labelSyncOffsetCaption
             // 
             labelSyncOffsetCaption.Location = new System.Drawing.Point(6, 66);
-            labelSyncOffsetCaption.Size = new System.Drawing.Size(120, 18);
+            labelSyncOffsetCaption.Size = new System.Drawing.Size(110, 18);
             labelSyncOffsetCaption.Text = "Sync offset (″)";
             labelSyncOffsetCaption.Name = "labelSyncOffsetCaption";
-            labelSyncOffsetCaption.TabIndex = 224;
+            labelSyncOffsetCaption.TabIndex = 230;
             // 
             // numericAzmSyncOffset
             // 
-            numericAzmSyncOffset.Location = new System.Drawing.Point(128, 64);
-            numericAzmSyncOffset.Size = new System.Drawing.Size(80, 20);
+            numericAzmSyncOffset.Location = new System.Drawing.Point(118, 64);
+            numericAzmSyncOffset.Size = new System.Drawing.Size(70, 20);
             numericAzmSyncOffset.Maximum = new decimal(new int[] { 36000, 0, 0, 0 });
             numericAzmSyncOffset.Minimum = new decimal(new int[] { 36000, 0, 0, -2147483648 });
             numericAzmSyncOffset.Name = "numericAzmSyncOffset";
-            numericAzmSyncOffset.TabIndex = 225;
+            numericAzmSyncOffset.TabIndex = 231;
             // 
             // numericAltSyncOffset
             // 
-            numericAltSyncOffset.Location = new System.Drawing.Point(212, 64);
-            numericAltSyncOffset.Size = new System.Drawing.Size(80, 20);
+            numericAltSyncOffset.Location = new System.Drawing.Point(192, 64);
+            numericAltSyncOffset.Size = new System.Drawing.Size(70, 20);
             numericAltSyncOffset.Maximum = new decimal(new int[] { 36000, 0, 0, 0 });
             numericAltSyncOffset.Minimum = new decimal(new int[] { 36000, 0, 0, -2147483648 });
             numericAltSyncOffset.Name = "numericAltSyncOffset";
-            numericAltSyncOffset.TabIndex = 226;
+            numericAltSyncOffset.TabIndex = 232;
             // 
             // buttonApplySyncOffset
             // 
-            buttonApplySyncOffset.Location = new System.Drawing.Point(296, 62);
-            buttonApplySyncOffset.Size = new System.Drawing.Size(110, 26);
+            buttonApplySyncOffset.Location = new System.Drawing.Point(266, 62);
+            buttonApplySyncOffset.Size = new System.Drawing.Size(100, 26);
             buttonApplySyncOffset.Text = "APPLY SYNC";
             buttonApplySyncOffset.Name = "buttonApplySyncOffset";
-            buttonApplySyncOffset.TabIndex = 227;
+            buttonApplySyncOffset.TabIndex = 233;
             buttonApplySyncOffset.Click += ButtonApplySyncOffset_Click;
             // 
             // labelVelocityCaption
             // 
             labelVelocityCaption.Location = new System.Drawing.Point(6, 94);
-            labelVelocityCaption.Size = new System.Drawing.Size(120, 18);
+            labelVelocityCaption.Size = new System.Drawing.Size(110, 18);
             labelVelocityCaption.Text = "RA/Dec rate (″/s)";
             labelVelocityCaption.Name = "labelVelocityCaption";
-            labelVelocityCaption.TabIndex = 228;
+            labelVelocityCaption.TabIndex = 234;
             // 
             // textBoxMountVelocityRa
             // 
-            textBoxMountVelocityRa.Location = new System.Drawing.Point(128, 92);
-            textBoxMountVelocityRa.Size = new System.Drawing.Size(80, 20);
+            textBoxMountVelocityRa.Location = new System.Drawing.Point(118, 92);
+            textBoxMountVelocityRa.Size = new System.Drawing.Size(70, 20);
             textBoxMountVelocityRa.Name = "textBoxMountVelocityRa";
-            textBoxMountVelocityRa.TabIndex = 229;
+            textBoxMountVelocityRa.TabIndex = 235;
             // 
             // textBoxMountVelocityDec
             // 
-            textBoxMountVelocityDec.Location = new System.Drawing.Point(212, 92);
-            textBoxMountVelocityDec.Size = new System.Drawing.Size(80, 20);
+            textBoxMountVelocityDec.Location = new System.Drawing.Point(192, 92);
+            textBoxMountVelocityDec.Size = new System.Drawing.Size(70, 20);
             textBoxMountVelocityDec.Name = "textBoxMountVelocityDec";
-            textBoxMountVelocityDec.TabIndex = 230;
+            textBoxMountVelocityDec.TabIndex = 236;
             // 
             // buttonMountSetVelocityBothRaDec
             // 
-            buttonMountSetVelocityBothRaDec.Location = new System.Drawing.Point(296, 90);
-            buttonMountSetVelocityBothRaDec.Size = new System.Drawing.Size(110, 26);
+            buttonMountSetVelocityBothRaDec.Location = new System.Drawing.Point(266, 90);
+            buttonMountSetVelocityBothRaDec.Size = new System.Drawing.Size(90, 26);
             buttonMountSetVelocityBothRaDec.Text = "SET RATES";
             buttonMountSetVelocityBothRaDec.Name = "buttonMountSetVelocityBothRaDec";
-            buttonMountSetVelocityBothRaDec.TabIndex = 231;
+            buttonMountSetVelocityBothRaDec.TabIndex = 237;
             buttonMountSetVelocityBothRaDec.Click += buttonMountSetVelocityBothRaDec_Click;
             // 
             // buttonMountSetVelocityBothRaDecStop
             // 
-            buttonMountSetVelocityBothRaDecStop.Location = new System.Drawing.Point(410, 90);
-            buttonMountSetVelocityBothRaDecStop.Size = new System.Drawing.Size(110, 26);
+            buttonMountSetVelocityBothRaDecStop.Location = new System.Drawing.Point(360, 90);
+            buttonMountSetVelocityBothRaDecStop.Size = new System.Drawing.Size(90, 26);
             buttonMountSetVelocityBothRaDecStop.Text = "STOP RATES";
             buttonMountSetVelocityBothRaDecStop.Name = "buttonMountSetVelocityBothRaDecStop";
-            buttonMountSetVelocityBothRaDecStop.TabIndex = 232;
+            buttonMountSetVelocityBothRaDecStop.TabIndex = 238;
             buttonMountSetVelocityBothRaDecStop.Click += buttonMountSetVelocityBothRaDecStop_Click;
             // 
             // labelDriveAzmCaption
             // 
             labelDriveAzmCaption.Location = new System.Drawing.Point(6, 124);
-            labelDriveAzmCaption.Size = new System.Drawing.Size(120, 18);
+            labelDriveAzmCaption.Size = new System.Drawing.Size(100, 18);
             labelDriveAzmCaption.Text = "Azimuth drive";
             labelDriveAzmCaption.Name = "labelDriveAzmCaption";
-            labelDriveAzmCaption.TabIndex = 233;
+            labelDriveAzmCaption.TabIndex = 239;
             // 
             // labelMountDebugDriveEnabledAzm
             // 
-            labelMountDebugDriveEnabledAzm.Location = new System.Drawing.Point(128, 124);
-            labelMountDebugDriveEnabledAzm.Size = new System.Drawing.Size(80, 18);
+            labelMountDebugDriveEnabledAzm.Location = new System.Drawing.Point(110, 124);
+            labelMountDebugDriveEnabledAzm.Size = new System.Drawing.Size(50, 18);
             labelMountDebugDriveEnabledAzm.Text = "";
             labelMountDebugDriveEnabledAzm.Name = "labelMountDebugDriveEnabledAzm";
-            labelMountDebugDriveEnabledAzm.TabIndex = 234;
+            labelMountDebugDriveEnabledAzm.TabIndex = 240;
             // 
             // buttonMountDebugEnableAzm
             // 
-            buttonMountDebugEnableAzm.Location = new System.Drawing.Point(212, 120);
-            buttonMountDebugEnableAzm.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugEnableAzm.Location = new System.Drawing.Point(164, 120);
+            buttonMountDebugEnableAzm.Size = new System.Drawing.Size(70, 26);
             buttonMountDebugEnableAzm.Text = "ENABLE";
             buttonMountDebugEnableAzm.Name = "buttonMountDebugEnableAzm";
-            buttonMountDebugEnableAzm.TabIndex = 235;
+            buttonMountDebugEnableAzm.TabIndex = 241;
             buttonMountDebugEnableAzm.Click += buttonMountDebugEnableAzm_Click;
             // 
             // buttonMountDebugDisableAzm
             // 
-            buttonMountDebugDisableAzm.Location = new System.Drawing.Point(306, 120);
-            buttonMountDebugDisableAzm.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugDisableAzm.Location = new System.Drawing.Point(238, 120);
+            buttonMountDebugDisableAzm.Size = new System.Drawing.Size(70, 26);
             buttonMountDebugDisableAzm.Text = "DISABLE";
             buttonMountDebugDisableAzm.Name = "buttonMountDebugDisableAzm";
-            buttonMountDebugDisableAzm.TabIndex = 236;
+            buttonMountDebugDisableAzm.TabIndex = 242;
             buttonMountDebugDisableAzm.Click += buttonMountDebugDisableAzm_Click;
             // 
             // buttonMountDebugStopAzm
             // 
-            buttonMountDebugStopAzm.Location = new System.Drawing.Point(400, 120);
-            buttonMountDebugStopAzm.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugStopAzm.Location = new System.Drawing.Point(312, 120);
+            buttonMountDebugStopAzm.Size = new System.Drawing.Size(60, 26);
             buttonMountDebugStopAzm.Text = "STOP";
             buttonMountDebugStopAzm.Name = "buttonMountDebugStopAzm";
-            buttonMountDebugStopAzm.TabIndex = 237;
+            buttonMountDebugStopAzm.TabIndex = 243;
             buttonMountDebugStopAzm.Click += buttonMountDebugStopAzm_Click;
             // 
             // labelDriveAltCaption
             // 
             labelDriveAltCaption.Location = new System.Drawing.Point(6, 152);
-            labelDriveAltCaption.Size = new System.Drawing.Size(120, 18);
+            labelDriveAltCaption.Size = new System.Drawing.Size(100, 18);
             labelDriveAltCaption.Text = "Altitude drive";
             labelDriveAltCaption.Name = "labelDriveAltCaption";
-            labelDriveAltCaption.TabIndex = 238;
+            labelDriveAltCaption.TabIndex = 244;
             // 
             // labelMountDebugDriveEnabledAlt
             // 
-            labelMountDebugDriveEnabledAlt.Location = new System.Drawing.Point(128, 152);
-            labelMountDebugDriveEnabledAlt.Size = new System.Drawing.Size(80, 18);
+            labelMountDebugDriveEnabledAlt.Location = new System.Drawing.Point(110, 152);
+            labelMountDebugDriveEnabledAlt.Size = new System.Drawing.Size(50, 18);
             labelMountDebugDriveEnabledAlt.Text = "";
             labelMountDebugDriveEnabledAlt.Name = "labelMountDebugDriveEnabledAlt";
-            labelMountDebugDriveEnabledAlt.TabIndex = 239;
+            labelMountDebugDriveEnabledAlt.TabIndex = 245;
             // 
             // buttonMountDebugEnableAlt
             // 
-            buttonMountDebugEnableAlt.Location = new System.Drawing.Point(212, 148);
-            buttonMountDebugEnableAlt.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugEnableAlt.Location = new System.Drawing.Point(164, 148);
+            buttonMountDebugEnableAlt.Size = new System.Drawing.Size(70, 26);
             buttonMountDebugEnableAlt.Text = "ENABLE";
             buttonMountDebugEnableAlt.Name = "buttonMountDebugEnableAlt";
-            buttonMountDebugEnableAlt.TabIndex = 240;
+            buttonMountDebugEnableAlt.TabIndex = 246;
             buttonMountDebugEnableAlt.Click += buttonMountDebugEnableAlt_Click;
             // 
             // buttonMountDebugDisableAlt
             // 
-            buttonMountDebugDisableAlt.Location = new System.Drawing.Point(306, 148);
-            buttonMountDebugDisableAlt.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugDisableAlt.Location = new System.Drawing.Point(238, 148);
+            buttonMountDebugDisableAlt.Size = new System.Drawing.Size(70, 26);
             buttonMountDebugDisableAlt.Text = "DISABLE";
             buttonMountDebugDisableAlt.Name = "buttonMountDebugDisableAlt";
-            buttonMountDebugDisableAlt.TabIndex = 241;
+            buttonMountDebugDisableAlt.TabIndex = 247;
             buttonMountDebugDisableAlt.Click += buttonMountDebugDisableAlt_Click;
             // 
             // buttonMountDebugStopAlt
             // 
-            buttonMountDebugStopAlt.Location = new System.Drawing.Point(400, 148);
-            buttonMountDebugStopAlt.Size = new System.Drawing.Size(90, 26);
+            buttonMountDebugStopAlt.Location = new System.Drawing.Point(312, 148);
+            buttonMountDebugStopAlt.Size = new System.Drawing.Size(60, 26);
             buttonMountDebugStopAlt.Text = "STOP";
             buttonMountDebugStopAlt.Name = "buttonMountDebugStopAlt";
-            buttonMountDebugStopAlt.TabIndex = 242;
+            buttonMountDebugStopAlt.TabIndex = 248;
             buttonMountDebugStopAlt.Click += buttonMountDebugStopAlt_Click;
             // 
             // buttonMountDebugStopBoth
             // 
-            buttonMountDebugStopBoth.Location = new System.Drawing.Point(494, 120);
-            buttonMountDebugStopBoth.Size = new System.Drawing.Size(100, 54);
+            buttonMountDebugStopBoth.Location = new System.Drawing.Point(376, 120);
+            buttonMountDebugStopBoth.Size = new System.Drawing.Size(80, 54);
             buttonMountDebugStopBoth.Text = "STOP BOTH";
             buttonMountDebugStopBoth.Name = "buttonMountDebugStopBoth";
-            buttonMountDebugStopBoth.TabIndex = 243;
+            buttonMountDebugStopBoth.TabIndex = 249;
             buttonMountDebugStopBoth.Click += buttonMountDebugStopBoth_Click;
             // 
             // buttonMountResetController
             // 
-            buttonMountResetController.Location = new System.Drawing.Point(598, 120);
-            buttonMountResetController.Size = new System.Drawing.Size(100, 54);
+            buttonMountResetController.Location = new System.Drawing.Point(460, 120);
+            buttonMountResetController.Size = new System.Drawing.Size(90, 54);
             buttonMountResetController.Text = "RESET CTRL";
             buttonMountResetController.Name = "buttonMountResetController";
-            buttonMountResetController.TabIndex = 244;
+            buttonMountResetController.TabIndex = 250;
             buttonMountResetController.Click += buttonMountResetController_Click;
             // 
             // checkBoxDisplayParkerCommunication
             // 
             checkBoxDisplayParkerCommunication.Location = new System.Drawing.Point(6, 180);
-            checkBoxDisplayParkerCommunication.Size = new System.Drawing.Size(220, 22);
+            checkBoxDisplayParkerCommunication.Size = new System.Drawing.Size(180, 22);
             checkBoxDisplayParkerCommunication.Text = "Show controller traffic";
             checkBoxDisplayParkerCommunication.Name = "checkBoxDisplayParkerCommunication";
-            checkBoxDisplayParkerCommunication.TabIndex = 245;
+            checkBoxDisplayParkerCommunication.TabIndex = 251;
             // 
             // checkBoxMountDebugRecordLogComm
             // 
-            checkBoxMountDebugRecordLogComm.Location = new System.Drawing.Point(230, 180);
-            checkBoxMountDebugRecordLogComm.Size = new System.Drawing.Size(200, 22);
-            checkBoxMountDebugRecordLogComm.Text = "Log traffic to file";
+            checkBoxMountDebugRecordLogComm.Location = new System.Drawing.Point(190, 180);
+            checkBoxMountDebugRecordLogComm.Size = new System.Drawing.Size(150, 22);
+            checkBoxMountDebugRecordLogComm.Text = "Log traffic";
             checkBoxMountDebugRecordLogComm.Name = "checkBoxMountDebugRecordLogComm";
-            checkBoxMountDebugRecordLogComm.TabIndex = 246;
+            checkBoxMountDebugRecordLogComm.TabIndex = 252;
             // 
             // checkBoxMountDebugRecordLogStatus
             // 
-            checkBoxMountDebugRecordLogStatus.Location = new System.Drawing.Point(434, 180);
-            checkBoxMountDebugRecordLogStatus.Size = new System.Drawing.Size(200, 22);
-            checkBoxMountDebugRecordLogStatus.Text = "Log status to file";
+            checkBoxMountDebugRecordLogStatus.Location = new System.Drawing.Point(344, 180);
+            checkBoxMountDebugRecordLogStatus.Size = new System.Drawing.Size(150, 22);
+            checkBoxMountDebugRecordLogStatus.Text = "Log status";
             checkBoxMountDebugRecordLogStatus.Name = "checkBoxMountDebugRecordLogStatus";
-            checkBoxMountDebugRecordLogStatus.TabIndex = 247;
+            checkBoxMountDebugRecordLogStatus.TabIndex = 253;
             checkBoxMountDebugRecordLogStatus.CheckedChanged += checkBoxMountDebugRecordLogStatus_CheckedChanged;
             // 
-            // textTerminal
+            // panelDebugEfaTop
             // 
-            textTerminal.Location = new System.Drawing.Point(6, 206);
-            textTerminal.Size = new System.Drawing.Size(694, 530);
-            textTerminal.Multiline = true;
-            textTerminal.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            textTerminal.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            textTerminal.Name = "textTerminal";
-            textTerminal.TabIndex = 248;
-            textTerminal.CommandEntered += TextTerminal_CommandEntered;
+            panelDebugEfaTop.Size = new System.Drawing.Size(556, 56);
+            panelDebugEfaTop.Dock = System.Windows.Forms.DockStyle.Top;
+            panelDebugEfaTop.Name = "panelDebugEfaTop";
+            panelDebugEfaTop.TabIndex = 254;
+            panelDebugEfaTop.Controls.Add(checkBoxShowBytes);
+            panelDebugEfaTop.Controls.Add(checkBoxShowErrors);
+            panelDebugEfaTop.Controls.Add(checkBoxDebugPort1);
+            panelDebugEfaTop.Controls.Add(checkBoxDebugPort2);
+            panelDebugEfaTop.Controls.Add(checkBoxDebugPort3);
+            panelDebugEfaTop.Controls.Add(checkBoxDebugDontShowTemperature);
+            panelDebugEfaTop.Controls.Add(checkBoxDebugOnlyShowTemperature);
+            panelDebugEfaTop.Controls.Add(checkBoxSuspendRequestStandardData);
+            panelDebugEfaTop.Controls.Add(checkBoxEfaLogToFile);
+            // 
+            // textBoxDebug
+            // 
+            textBoxDebug.Dock = System.Windows.Forms.DockStyle.Fill;
+            textBoxDebug.Multiline = true;
+            textBoxDebug.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            textBoxDebug.WordWrap = false;
+            textBoxDebug.Name = "textBoxDebug";
+            textBoxDebug.TabIndex = 255;
             // 
             // checkBoxShowBytes
             // 
             checkBoxShowBytes.Location = new System.Drawing.Point(6, 6);
-            checkBoxShowBytes.Size = new System.Drawing.Size(116, 22);
+            checkBoxShowBytes.Size = new System.Drawing.Size(104, 22);
             checkBoxShowBytes.Text = "Show bytes";
             checkBoxShowBytes.Name = "checkBoxShowBytes";
-            checkBoxShowBytes.TabIndex = 249;
+            checkBoxShowBytes.TabIndex = 256;
             // 
             // checkBoxShowErrors
             // 
-            checkBoxShowErrors.Location = new System.Drawing.Point(126, 6);
-            checkBoxShowErrors.Size = new System.Drawing.Size(116, 22);
+            checkBoxShowErrors.Location = new System.Drawing.Point(114, 6);
+            checkBoxShowErrors.Size = new System.Drawing.Size(104, 22);
             checkBoxShowErrors.Text = "Show errors";
             checkBoxShowErrors.Name = "checkBoxShowErrors";
-            checkBoxShowErrors.TabIndex = 250;
+            checkBoxShowErrors.TabIndex = 257;
             // 
             // checkBoxDebugPort1
             // 
-            checkBoxDebugPort1.Location = new System.Drawing.Point(246, 6);
-            checkBoxDebugPort1.Size = new System.Drawing.Size(116, 22);
+            checkBoxDebugPort1.Location = new System.Drawing.Point(222, 6);
+            checkBoxDebugPort1.Size = new System.Drawing.Size(104, 22);
             checkBoxDebugPort1.Text = "Port 1";
             checkBoxDebugPort1.Name = "checkBoxDebugPort1";
-            checkBoxDebugPort1.TabIndex = 251;
+            checkBoxDebugPort1.TabIndex = 258;
             // 
             // checkBoxDebugPort2
             // 
-            checkBoxDebugPort2.Location = new System.Drawing.Point(366, 6);
-            checkBoxDebugPort2.Size = new System.Drawing.Size(116, 22);
+            checkBoxDebugPort2.Location = new System.Drawing.Point(330, 6);
+            checkBoxDebugPort2.Size = new System.Drawing.Size(104, 22);
             checkBoxDebugPort2.Text = "Port 2";
             checkBoxDebugPort2.Name = "checkBoxDebugPort2";
-            checkBoxDebugPort2.TabIndex = 252;
+            checkBoxDebugPort2.TabIndex = 259;
             // 
             // checkBoxDebugPort3
             // 
-            checkBoxDebugPort3.Location = new System.Drawing.Point(486, 6);
-            checkBoxDebugPort3.Size = new System.Drawing.Size(116, 22);
+            checkBoxDebugPort3.Location = new System.Drawing.Point(438, 6);
+            checkBoxDebugPort3.Size = new System.Drawing.Size(104, 22);
             checkBoxDebugPort3.Text = "Port 3";
             checkBoxDebugPort3.Name = "checkBoxDebugPort3";
-            checkBoxDebugPort3.TabIndex = 253;
+            checkBoxDebugPort3.TabIndex = 260;
             // 
             // checkBoxDebugDontShowTemperature
             // 
             checkBoxDebugDontShowTemperature.Location = new System.Drawing.Point(6, 30);
-            checkBoxDebugDontShowTemperature.Size = new System.Drawing.Size(146, 22);
+            checkBoxDebugDontShowTemperature.Size = new System.Drawing.Size(132, 22);
             checkBoxDebugDontShowTemperature.Text = "Hide temperature";
             checkBoxDebugDontShowTemperature.Name = "checkBoxDebugDontShowTemperature";
-            checkBoxDebugDontShowTemperature.TabIndex = 254;
+            checkBoxDebugDontShowTemperature.TabIndex = 261;
             // 
             // checkBoxDebugOnlyShowTemperature
             // 
-            checkBoxDebugOnlyShowTemperature.Location = new System.Drawing.Point(156, 30);
-            checkBoxDebugOnlyShowTemperature.Size = new System.Drawing.Size(146, 22);
+            checkBoxDebugOnlyShowTemperature.Location = new System.Drawing.Point(142, 30);
+            checkBoxDebugOnlyShowTemperature.Size = new System.Drawing.Size(132, 22);
             checkBoxDebugOnlyShowTemperature.Text = "Only temperature";
             checkBoxDebugOnlyShowTemperature.Name = "checkBoxDebugOnlyShowTemperature";
-            checkBoxDebugOnlyShowTemperature.TabIndex = 255;
+            checkBoxDebugOnlyShowTemperature.TabIndex = 262;
             // 
             // checkBoxSuspendRequestStandardData
             // 
-            checkBoxSuspendRequestStandardData.Location = new System.Drawing.Point(306, 30);
-            checkBoxSuspendRequestStandardData.Size = new System.Drawing.Size(146, 22);
+            checkBoxSuspendRequestStandardData.Location = new System.Drawing.Point(278, 30);
+            checkBoxSuspendRequestStandardData.Size = new System.Drawing.Size(132, 22);
             checkBoxSuspendRequestStandardData.Text = "Suspend polling";
             checkBoxSuspendRequestStandardData.Name = "checkBoxSuspendRequestStandardData";
-            checkBoxSuspendRequestStandardData.TabIndex = 256;
+            checkBoxSuspendRequestStandardData.TabIndex = 263;
             // 
             // checkBoxEfaLogToFile
             // 
-            checkBoxEfaLogToFile.Location = new System.Drawing.Point(456, 30);
-            checkBoxEfaLogToFile.Size = new System.Drawing.Size(146, 22);
-            checkBoxEfaLogToFile.Text = "Log to EFALog.txt";
+            checkBoxEfaLogToFile.Location = new System.Drawing.Point(414, 30);
+            checkBoxEfaLogToFile.Size = new System.Drawing.Size(132, 22);
+            checkBoxEfaLogToFile.Text = "Log to file";
             checkBoxEfaLogToFile.Name = "checkBoxEfaLogToFile";
-            checkBoxEfaLogToFile.TabIndex = 257;
+            checkBoxEfaLogToFile.TabIndex = 264;
             checkBoxEfaLogToFile.CheckedChanged += checkBoxEfaLogToFile_CheckedChanged;
-            // 
-            // textBoxDebug
-            // 
-            textBoxDebug.Location = new System.Drawing.Point(6, 56);
-            textBoxDebug.Size = new System.Drawing.Size(694, 680);
-            textBoxDebug.Multiline = true;
-            textBoxDebug.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            textBoxDebug.WordWrap = false;
-            textBoxDebug.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            textBoxDebug.Name = "textBoxDebug";
-            textBoxDebug.TabIndex = 258;
             // 
             // Form1
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(1100, 800);
+            ClientSize = new System.Drawing.Size(1100, 700);
             Controls.Add(tabControl2);
             Controls.Add(panelRight);
             Controls.Add(menuStrip1);
@@ -3186,6 +3231,18 @@ namespace RALRIVIK
             ((System.ComponentModel.ISupportInitialize)numericAzmSyncOffset).EndInit();
             ((System.ComponentModel.ISupportInitialize)numericAltSyncOffset).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictureBoxB).EndInit();
+            panelDebugEfaTop.ResumeLayout(false);
+            panelDebugEfaTop.PerformLayout();
+            panelDebugMountTop.ResumeLayout(false);
+            panelDebugMountTop.PerformLayout();
+            panelRotatePositionsTop.ResumeLayout(false);
+            panelRotatePositionsTop.PerformLayout();
+            panelFocusPositionsTop.ResumeLayout(false);
+            panelFocusPositionsTop.PerformLayout();
+            panelMountPositionsTop.ResumeLayout(false);
+            panelMountPositionsTop.PerformLayout();
+            panelCatalogTop.ResumeLayout(false);
+            panelCatalogTop.PerformLayout();
             panelPlateSolveButtons.ResumeLayout(false);
             panelPlateSolveButtons.PerformLayout();
             tabDebugEFA.ResumeLayout(false);
@@ -3487,6 +3544,9 @@ namespace RALRIVIK
         private System.Windows.Forms.Button buttonStartAutoPlateSolve;
         private System.Windows.Forms.Button buttonStopAutoPlateSolve;
         private RALRIVIK.userControlMountGraphs userControlMountGraphs1;
+        private System.Windows.Forms.ListView listViewCatalog;
+        private System.Windows.Forms.TextBox textBoxCatalogInfo;
+        private System.Windows.Forms.Panel panelCatalogTop;
         private System.Windows.Forms.ListBox listBoxSelectedCatalog;
         private System.Windows.Forms.CheckBox checkBoxCatalogIncludePm;
         private System.Windows.Forms.Button buttonCatalogGoto;
@@ -3495,8 +3555,8 @@ namespace RALRIVIK
         private System.Windows.Forms.Button buttonMountCatalogDemoStart;
         private System.Windows.Forms.Button buttonMountCatalogDemoStop;
         private System.Windows.Forms.Button buttonCatalogDemoSettings;
-        private System.Windows.Forms.ListView listViewCatalog;
-        private System.Windows.Forms.TextBox textBoxCatalogInfo;
+        private System.Windows.Forms.Panel panelMountPositionsTop;
+        private System.Windows.Forms.ListView listViewMountPositions;
         private System.Windows.Forms.Button buttonGetPositionSaveMount;
         private System.Windows.Forms.Button buttonGetTargetSaveMount;
         private System.Windows.Forms.Button buttonMountPositionsNew;
@@ -3505,26 +3565,29 @@ namespace RALRIVIK
         private System.Windows.Forms.Button buttonMountPositionsGoto;
         private System.Windows.Forms.Button buttonReloadMountPositions;
         private System.Windows.Forms.LinkLabel linkLabelMountPositionsCsv;
-        private System.Windows.Forms.ListView listViewMountPositions;
+        private System.Windows.Forms.Panel panelFocusPositionsTop;
+        private System.Windows.Forms.ListView listViewFocus;
         private System.Windows.Forms.Label labelFocusSavedPositions;
         private System.Windows.Forms.Button buttonMakeTarget;
         private System.Windows.Forms.Button buttonFocusEdit;
         private System.Windows.Forms.Button buttonFocusDelete;
         private System.Windows.Forms.Button buttonFocDelete;
-        private System.Windows.Forms.ListView listViewFocus;
+        private System.Windows.Forms.Panel panelRotatePositionsTop;
+        private System.Windows.Forms.ListView listViewRotate;
         private System.Windows.Forms.Label labelRotateSavedPositions;
         private System.Windows.Forms.Button button6;
         private System.Windows.Forms.Button button7;
         private System.Windows.Forms.Button buttonRotateDelete;
-        private System.Windows.Forms.ListView listViewRotate;
+        private System.Windows.Forms.Panel panelDebugMountTop;
+        private TalviRen.Controls.TerminalTextBox textTerminal;
         private System.Windows.Forms.Label labelSetEncodersAzmCaption;
         private System.Windows.Forms.TextBox textBoxMountSetEncodersAzm;
         private System.Windows.Forms.Button buttonMountSetEncoders;
+        private System.Windows.Forms.Button buttonMountDebugHomeFindAzm;
+        private System.Windows.Forms.Button buttonMountDebugHomeCalibrateAzm;
         private System.Windows.Forms.Label labelSetEncodersAltCaption;
         private System.Windows.Forms.TextBox textBoxMountSetEncodersAlt;
         private System.Windows.Forms.Button buttonMountSetAltEncoder;
-        private System.Windows.Forms.Button buttonMountDebugHomeFindAzm;
-        private System.Windows.Forms.Button buttonMountDebugHomeCalibrateAzm;
         private System.Windows.Forms.Button buttonMountDebugHomeFindAlt;
         private System.Windows.Forms.Button buttonMountDebugHomeCalibrateAlt;
         private System.Windows.Forms.Label labelSyncOffsetCaption;
@@ -3551,7 +3614,8 @@ namespace RALRIVIK
         private System.Windows.Forms.CheckBox checkBoxDisplayParkerCommunication;
         private System.Windows.Forms.CheckBox checkBoxMountDebugRecordLogComm;
         private System.Windows.Forms.CheckBox checkBoxMountDebugRecordLogStatus;
-        private TalviRen.Controls.TerminalTextBox textTerminal;
+        private System.Windows.Forms.Panel panelDebugEfaTop;
+        private System.Windows.Forms.TextBox textBoxDebug;
         private System.Windows.Forms.CheckBox checkBoxShowBytes;
         private System.Windows.Forms.CheckBox checkBoxShowErrors;
         private System.Windows.Forms.CheckBox checkBoxDebugPort1;
@@ -3561,6 +3625,5 @@ namespace RALRIVIK
         private System.Windows.Forms.CheckBox checkBoxDebugOnlyShowTemperature;
         private System.Windows.Forms.CheckBox checkBoxSuspendRequestStandardData;
         private System.Windows.Forms.CheckBox checkBoxEfaLogToFile;
-        private System.Windows.Forms.TextBox textBoxDebug;
     }
 }
