@@ -1902,6 +1902,7 @@ namespace RALRIVIK
             radioButtonActivePort1.Location = new System.Drawing.Point(8, 6);
             radioButtonActivePort1.Size = new System.Drawing.Size(120, 22);
             radioButtonActivePort1.Text = "Port 1 active";
+            radioButtonActivePort1.Checked = true;
             radioButtonActivePort1.Name = "radioButtonActivePort1";
             radioButtonActivePort1.TabIndex = 123;
             radioButtonActivePort1.CheckedChanged += radioButtonActivePort1_CheckChanged;

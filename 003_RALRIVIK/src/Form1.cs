@@ -238,6 +238,7 @@ namespace RALRIVIK
             }
 
             showHideTabsBasedOnStatus();
+            selectTab(1, cStatus.selectedTabTitle);
             setMessage("");
             
             //
