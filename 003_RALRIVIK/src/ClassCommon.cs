@@ -690,6 +690,7 @@ namespace RALRIVIK
 			}
 
 			inDouble = 57.29577951308232 * inDouble;		// convert to degrees
+			inDouble = Math.Round(inDouble * 360000) / 360000;	// whole hundredths of an arcsecond, so 59.999" carries over
 
 			double temp = Math.Floor(inDouble);
 			s = temp.ToString("");

@@ -1,0 +1,345 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Threading.Tasks;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RALRIVIK.Tests
+{
+	/// <summary>
+	/// The main window as the program starts it (in the tests' own home folder), driven through its
+	/// controls and menus.
+	/// </summary>
+	[Collection("AscomPorts")]
+	public class Form1Tests
+	{
+		internal static string Home { get { return Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/ZenbeTro Instruments"; } }
+
+		internal static Form1 Open(bool emptyHome = false)
+		{
+			if (emptyHome && Directory.Exists(Home)) Directory.Delete(Home, true);
+			// The program has one window for its life; the windows of earlier tests are forgotten.
+			typeof(MountClass).GetField("ExternalParkerRequests", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			typeof(MountClass).GetField("EventMountSlew", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			typeof(TalviRen.ComWrappers.ComAcrServerChannel).GetField("DataWaiting", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MountClass.Parker, null);
+			var form = new Form1();
+			form.Show();
+			Pump(300);
+			return form;
+		}
+
+		internal static void Pump(int ms)
+		{
+			var sw = Stopwatch.StartNew();
+			do
+			{
+				Application.DoEvents();
+				Thread.Sleep(5);
+			} while (sw.ElapsedMilliseconds < ms);
+		}
+
+		internal static bool WaitFor(Func<bool> condition, int ms)
+		{
+			var sw = Stopwatch.StartNew();
+			while (!condition())
+			{
+				if (sw.ElapsedMilliseconds > ms) return false;
+				Application.DoEvents();
+				Thread.Sleep(5);
+			}
+			return true;
+		}
+
+		internal static T Get<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		}
+
+		/// <summary>Brings the control's tab to the front, as a user would, and clicks it.</summary>
+		internal static void Click(object owner, string name)
+		{
+			object item = Get<object>(owner, name);
+			var menuItem = item as ToolStripMenuItem;
+			if (menuItem != null)
+			{
+				menuItem.PerformClick();
+				return;
+			}
+			var control = (Control)item;
+			for (Control c = control; c != null; c = c.Parent)
+			{
+				var page = c as TabPage;
+				if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+			}
+			((IButtonControl)control).PerformClick();
+			Application.DoEvents();
+		}
+
+
+		/// <summary>
+		/// Runs trigger, which opens modal dialogs one after another (a dialog, then its message box),
+		/// and lets the user work in each once it shows: dialogs[i] is a dialog's type name followed by
+		/// what the user does in it. A dialog left open is closed with Cancel.
+		/// </summary>
+		internal static void Answer(Action trigger, params object[] dialogs)
+		{
+			int next = 0;
+			Exception error = null;
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (next >= dialogs.Length || f.GetType().Name != (string)dialogs[next] || !f.Visible) continue;
+					var user = (Action<Form>)dialogs[next + 1];
+					next += 2;
+					timer.Stop();
+					f.BeginInvoke(new Action(() =>
+					{
+						try { user(f); }
+						catch (Exception ex) { error = ex; }
+						if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+						timer.Start();
+					}));
+					break;
+				}
+			};
+			timer.Start();
+			trigger();
+			timer.Stop();
+			timer.Dispose();
+			if (error != null) throw new Exception("In a dialog: " + error.Message, error);
+			Assert.True(next == dialogs.Length, "Not shown: " + (next < dialogs.Length ? dialogs[next] : ""));
+		}
+
+		internal static void Ok(Form dialog) { ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick(); }
+
+		internal static void Type(Control owner, string name, string text) { owner.Controls.Find(name, true)[0].Text = text; }
+
+		internal static string Message(Form1 form) { return Get<Label>(form, "labelMessage").Text; }
+
+		const double Deg = Math.PI / 180;
+
+		static void ConnectMount(Form1 form)
+		{
+			Click(form, "cDK700ToolStripMenuItem");
+			var mount = Get<uMount>(form, "uMount1");
+			if (MountClass.Parker.isOffline) Click(mount, "buttonMountConnect");
+			Assert.True(WaitFor(() => !MountClass.Parker.isOffline, 5000));
+			Pump(500);
+			if (Get<Button>(mount, "buttonMountEnable").Text == "ENABLE") Click(mount, "buttonMountEnable");
+			Assert.True(WaitFor(() => MountClass.azmDriveEnabled && MountClass.altDriveEnabled, 5000));
+		}
+
+
+		/// <summary>An HTTP GET from another thread while the window goes on working.</summary>
+		internal static string Http(string url)
+		{
+			var get = Task.Run(() => { using (var web = new WebClient()) return web.DownloadString(url); });
+			Assert.True(WaitFor(() => get.IsCompleted, 15000), url);
+			return get.Result;
+		}
+
+		/// <summary>Starts the HTTP server on localhost through the Server... dialog.</summary>
+		internal static string StartHttp(Form1 form, int port)
+		{
+			Answer(() => Click(form, "serverToolStripMenuItem"), "FormEditTcpState", (Action<Form>)(d =>
+			{
+				((RadioButton)d.Controls.Find("radioButtonLocalhost", true)[0]).Checked = true;
+				Type(d, "textBoxPort", port.ToString());
+				Ok(d);
+			}));
+			return "http://127.0.0.1:" + port + "/";
+		}
+
+		internal static void StopHttp(Form1 form)
+		{
+			Answer(() => Click(form, "serverToolStripMenuItem"), "FormEditTcpState", (Action<Form>)(d =>
+			{
+				((RadioButton)d.Controls.Find("radioButtonOff", true)[0]).Checked = true;
+				Ok(d);
+			}));
+		}
+
+		static void EnterInTerminal(TextBox terminal, string line)
+		{
+			terminal.AppendText(line);
+			typeof(TalviRen.Controls.TerminalTextBox).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(terminal, new object[] { new KeyEventArgs(Keys.Enter) });
+		}
+
+		static double AzmDegs { get { return MountClass.AzmEncoderArray[MountClass.getPreviousIndex()] / Deg; } }
+
+		static string[] Texts(TabControl tabs)
+		{
+			var texts = new string[tabs.TabPages.Count];
+			for (int i = 0; i < texts.Length; i++) texts[i] = tabs.TabPages[i].Text;
+			return texts;
+		}
+
+		[Fact]
+		public void FirstStartShowsTheAssignedTabsAndSavedSettingsComeBack()
+		{
+			using (var form = Open(emptyHome: true))
+			{
+				Assert.StartsWith("RALRIVIK ", form.Text);
+				Assert.EndsWith(" (WF)", form.Text);
+				Assert.Equal(new[] { "Mount", "Focus", "Rotate", "M3", "Sensors", "Auto Focus" }, Texts(Get<TabControl>(form, "tabControl1")));
+
+				Click(form, "pw1000ToolStripMenuItem");
+				Click(form, "hedrickFocuserToolStripMenuItem1");
+				Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "tabRotate");
+				Get<TextBox>(Get<object>(form, "uFocusScript1"), "textBoxStepSize").Text = "123";
+				Click(form, "buttonHide");
+				Click(form, "saveToolStripMenuItem");
+			}
+			foreach (string file in new[] { @"\RALRIVIK2\Interface\cStatus.xml", @"\RALRIVIK2\Focuser\config1.xml", @"\RALRIVIK2\Focuser\config2.xml", @"\RALRIVIK2\M3\config3.xml", @"\RALRIVIK2\Config\Config.xml" })
+			{
+				Assert.True(File.Exists(Home + file), file);
+			}
+			using (var form = Open())
+			{
+				Assert.True(Get<ToolStripMenuItem>(form, "pw1000ToolStripMenuItem").Checked);
+				Assert.True(Get<ToolStripMenuItem>(form, "hedrickFocuserToolStripMenuItem1").Checked);
+				Assert.Equal("Rotate", Get<TabControl>(form, "tabControl1").SelectedTab.Text);
+				Assert.Equal("123.0", Get<TextBox>(Get<object>(form, "uFocusScript1"), "textBoxStepSize").Text);
+				Assert.Equal("SHOW", Get<Button>(form, "buttonHide").Text);
+				Click(form, "notAssginedToolStripMenuItem3");
+				Click(form, "notAssignedToolStripMenuItem1");
+				Click(form, "buttonHide");
+			}
+		}
+
+		[Fact]
+		public void MountMenuShowsTheMountTabsForALocalMountOnly()
+		{
+			using (var form = Open())
+			{
+				var left = Get<TabControl>(form, "tabControl2");
+				Click(form, "notAssginedToolStripMenuItem3");
+				Assert.Equal(new[] { "Focus Positions", "Rotate Positions", "Debug EFA" }, Texts(left));
+				Assert.DoesNotContain("Mount", Texts(Get<TabControl>(form, "tabControl1")));
+				Click(form, "cDK700ToolStripMenuItem");
+				Assert.Equal(new[] { "Mount Graphs", "Catalog", "Mount Positions", "Focus Positions", "Rotate Positions", "Mount Debug", "Debug EFA" }, Texts(left));
+				Assert.Equal("Mount", Get<TabControl>(form, "tabControl1").SelectedTab.Text);
+			}
+		}
+			[Fact]
+		public void MountPanelGoesToATargetTracksAndRefusesATargetBelowTheAltitudeLimit()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				var mount = Get<uMount>(form, "uMount1");
+				Click(mount, "buttonGet");
+				Type(mount, "textBoxTargetDec", "+80 00 00");
+				Click(mount, "buttonGoto");
+				Assert.StartsWith("Slewing", Message(form));
+				Assert.True(MountClass.trackingOn);
+				Assert.True(WaitFor(() => Math.Abs(MountClass.Dec2000Array[MountClass.getPreviousIndex()] - 80 * Deg) < 30 / 3600.0 * Deg, 30000));
+
+				Type(mount, "textBoxTargetDec", "-75 00 00");
+				Click(mount, "buttonGoto");
+				Assert.Equal("Error - Goto Beyond Alt Limit.", Message(form));
+
+				Click(mount, "buttonMountStop");
+				Assert.Equal("Mount Stopped", Message(form));
+				Assert.False(MountClass.trackingOn);
+
+				Get<NumericUpDown>(mount, "numericTargetAzimuthDegs").Value = 200;
+				Get<NumericUpDown>(mount, "numericTargetAltitudeDegs").Value = 45;
+				Click(mount, "buttonPark");
+				Assert.True(WaitFor(() => Math.Abs(MountClass.AltCalculatedArray[MountClass.getPreviousIndex()] - 45 * Deg) < 0.01 * Deg, 20000));
+
+				Answer(() => Get<ComboBox>(mount, "comboBoxMountCommands").SelectedItem = "SETTINGS - Edit Location",
+					"FormEditMountLocation", (Action<Form>)(d => { Type(d, "textBoxLatitude", "31.5"); Ok(d); }),
+					"MessageBoxForm", (Action<Form>)(m => { }));
+				Assert.Equal(31.5, MountClass.Settings.latitudeDegrees);
+			}
+		}
+			[Fact]
+		public void MountDebugTabSetsEncodersAndOffsetsAndTalksToTheController()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				Type(form, "textBoxMountSetEncodersAzm", "100");
+				Click(form, "buttonMountSetEncoders");
+				Assert.EndsWith("Encoder Reset OK", Message(form));
+				Assert.True(WaitFor(() => Math.Abs(AzmDegs - 100) < 0.01, 3000), "azm " + AzmDegs);
+
+				Get<NumericUpDown>(form, "numericAzmSyncOffset").Value = 36;
+				Click(form, "buttonApplySyncOffset");
+				Assert.Equal(0.01 * Deg, MountClass.AzmSyncOffsetRads, 12);
+
+				Click(form, "buttonMountDebugDisableAzm");
+				Assert.True(WaitFor(() => !MountClass.azmDriveEnabled, 3000), "disable");
+				Click(form, "buttonMountDebugEnableAzm");
+				Assert.True(WaitFor(() => MountClass.azmDriveEnabled, 3000), "enable");
+				Click(form, "buttonMountDebugStopBoth");
+				Assert.Equal("Rates set to Zero", Message(form));
+
+				var terminal = Get<TextBox>(form, "textTerminal");
+				Get<CheckBox>(form, "checkBoxDisplayParkerCommunication").Checked = true;
+				EnterInTerminal(terminal, "P12290=12");
+				Assert.True(WaitFor(() => Message(form).StartsWith("Azm Error 12 Drive error 0x000C"), 3000), Message(form));
+				EnterInTerminal(terminal, "?P12290");
+				Assert.True(WaitFor(() => terminal.Text.Contains("?P12290\r\n12"), 3000), terminal.Text);
+				Click(form, "buttonMountResetController");
+				Assert.True(WaitFor(() => terminal.Text.Contains("DRIVE RES X Y"), 3000), terminal.Text);
+				Assert.True(WaitFor(() => MountClass.CompaqErrorCodesAzm == 0, 3000), "error code");
+
+				Click(form, "buttonMountDebugHomeFindAzm");
+				Assert.True(MountClass.HomeSearchActiveAzm);
+				MountClass.stopHomeSearch();
+			}
+		}
+
+		[Fact]
+		public void MountPositionsAreSavedEditedDeletedAndGoneTo()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				var list = Get<ListView>(form, "listViewMountPositions");
+				string csv = Home + @"\RALRIVIK2\Mount\MountPosition.csv";
+				while (list.Items.Count > 0) { list.Items[0].Selected = true; Click(form, "buttonGetTargetDeleteMount"); }
+				Click(form, "buttonGetPositionSaveMount");
+				Answer(() => Click(form, "buttonMountPositionsNew"), "FormEditPositionMount", (Action<Form>)(d =>
+				{
+					Type(d, "textBoxName", "Polaris");
+					Type(d, "textBoxRa", "02 31 49");
+					Type(d, "textBoxDec", "+89 15 51");
+					Type(d, "textBoxNote", "bright");
+					Ok(d);
+				}));
+				Assert.Equal(2, list.Items.Count);
+				Assert.Equal("Polaris", list.Items[0].Text);
+				Assert.Contains("Polaris,02 31 49,+89 15 51,True,bright", File.ReadAllText(csv));
+
+				Answer(() => Click(form, "buttonGetTargetEditMount"), "FormEditPositionMount", (Action<Form>)(d => { Type(d, "textBoxNote", "edited"); Ok(d); }));
+				Assert.Contains("Polaris,02 31 49,+89 15 51,True,edited", File.ReadAllText(csv));
+
+				list.Items[0].Selected = true;
+				Click(form, "buttonMountPositionsGoto");
+				Assert.InRange(MountClass.targetDecRadians / Deg, 88.9, 89.6);
+
+				Click(form, "buttonReloadMountPositions");
+				Assert.Equal(2, list.Items.Count);
+				typeof(Form1).GetMethod("ListViewMountPositions_ColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { list, new ColumnClickEventArgs(0) });
+				typeof(Form1).GetMethod("ListViewMountPositions_ColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { list, new ColumnClickEventArgs(0) });
+				Assert.Equal("Polaris", list.Items[0].Text);
+
+				list.Items[0].Selected = true;
+				Click(form, "buttonGetTargetDeleteMount");
+				Assert.Single(list.Items);
+				Assert.DoesNotContain("Polaris", File.ReadAllText(csv));
+				MountClass.stopAllMotion();
+			}
+		}
+	}
+}
