@@ -341,5 +341,286 @@ namespace RALRIVIK.Tests
 				MountClass.stopAllMotion();
 			}
 		}
+			static ListViewItem Row(ListView list, string name)
+		{
+			foreach (ListViewItem item in list.Items) if (item.Text == name) return item;
+			return null;
+		}
+
+		[Fact]
+		public void CatalogListsItsObjectsGoesToOneAndBuildsTheModel()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				var catalogs = Get<ListBox>(form, "listBoxSelectedCatalog");
+				var list = Get<ListView>(form, "listViewCatalog");
+				Get<TabControl>(form, "tabControl2").SelectedTab = Get<TabPage>(form, "tabPageCatalog");
+				catalogs.SelectedIndex = 1;
+				Assert.NotNull(Row(list, "M1, Crab nebula"));
+				Assert.True(WaitFor(() => { catalogs.SelectedIndex = 1; catalogs.SelectedIndex = 2; Pump(1000); return list.Items.Count == 9; }, 20000));
+				Assert.NotNull(Row(list, "Jupiter"));
+				catalogs.SelectedIndex = 0;
+				Row(list, "POLARIS").Selected = true;
+				Assert.StartsWith("POLARIS\r\nAzm ", Get<TextBox>(form, "textBoxCatalogInfo").Text);
+
+				Click(form, "buttonCatalogGoto");
+				Assert.StartsWith("Slewing", Message(form));
+				Click(form, "buttonClearAllPxp");
+				MountClass.encodersHaveBeenOffset = true;
+				Click(form, "buttonCatalogAddToModel");
+				Assert.StartsWith("Cal Point 1 added", Message(form));
+				Assert.Equal(1, MountClass.pxp.NumCalPoints);
+
+				Click(form, "buttonCatalogDemoSettings");
+				Assert.True(Get<Form>(form, "_catalogDemoSettingsForm").Visible);
+				Click(form, "buttonMountCatalogDemoStart");
+				Assert.True(Get<System.Windows.Forms.Timer>(form, "timerMountDemo").Enabled);
+				Click(form, "buttonMountCatalogDemoStop");
+				Assert.Equal("Catalog Demo Stopped", Message(form));
+				Assert.False(Get<System.Windows.Forms.Timer>(form, "timerMountDemo").Enabled);
+
+				Click(form, "buttonClearAllPxp");
+				Assert.Equal(0, MountClass.pxp.NumCalPoints);
+			}
+		}
+
+		[Fact]
+		public void PointingModelIsSavedLoadedSyncedAndGrownFromThePanelAndOverHttp()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				var mount = Get<uMount>(form, "uMount1");
+				Click(form, "buttonClearAllPxp");
+				MountClass.encodersHaveBeenOffset = true;
+				Type(mount, "textBoxTargetRa", "");
+				Type(mount, "textBoxTargetDec", "");
+				Click(mount, "buttonMountTargetModel");
+				Assert.Equal(1, MountClass.pxp.NumCalPoints);
+				Answer(() => Get<ComboBox>(mount, "comboBoxMountCommands").SelectedItem = "MOUNT MODEL - Save Model as Default",
+					"MessageBoxForm", (Action<Form>)(m => m.DialogResult = DialogResult.Yes));
+				Assert.True(File.Exists(MountClass.defaultPxpFileName));
+
+				string http = StartHttp(form, 18081);
+				try
+				{
+					Http(http + "?device=mount&cmd=savemodel&filename=one.pxp");
+					Assert.True(File.Exists(Home + @"\RALRIVIK2\Mount\one.pxp"));
+					Http(http + "?device=mount&cmd=addtomodel&ra2000=02%2031%2049&dec2000=+89%2015%2051");
+					Assert.True(WaitFor(() => MountClass.pxp.NumCalPoints == 2, 3000));
+					Http(http + "?device=mount&cmd=setmodel&filename=one.pxp");
+					Assert.Equal(1, MountClass.pxp.NumCalPoints);
+					MountClass.encodersHaveBeenOffset = true;
+					Http(http + "?device=mount&cmd=sync&ra2000=02%2031%2049&dec2000=+89%2015%2051");
+					Assert.True(WaitFor(() => MountClass.encodersHaveBeenOffset, 3000));
+					Assert.Equal(1, MountClass.pxp.NumCalPoints);
+				}
+				finally
+				{
+					StopHttp(form);
+					Click(form, "buttonClearAllPxp");
+				}
+			}
+		}
+
+		[Fact]
+		public void DomeWindowFollowsAMountGotoAndTheDomeWaitWindowOpens()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				Click(form, "domeToolStripMenuItem");
+				var dome = Get<DomeControlForm>(form, "_domeForm");
+				Assert.True(dome.Visible);
+				dome.DriverId = "ASCOM.SimDome.Dome";
+				Click(dome, "buttonConnect");
+				Get<CheckBox>(dome, "checkBoxDomeFollowsMount").Checked = true;
+				var mount = Get<uMount>(form, "uMount1");
+				Click(mount, "buttonGet");
+				Type(mount, "textBoxTargetDec", "+80 00 00");
+				Click(mount, "buttonGoto");
+				Assert.True(dome.IsSlavedAndMoving);
+				Click(form, "autoMountHelperToolStripMenuItem");
+				Assert.True(Get<Form>(form, "_formWaitForDome").Visible);
+				Click(dome, "buttonDisconnect");
+				MountClass.stopAllMotion();
+			}
+		}
+
+		[Fact]
+		public void JoystickMovesTheMountWhilePushedAndItsSettingsOpen()
+		{
+			string state = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllText(state, "name = Gamepad F710\naxes = 0.9 0 0 0\nbuttons = 0 0 0 0 0 0\n");
+				GamepadInput.GamepadDevices.StateFile = state;
+				using (var form = Open())
+				{
+					ConnectMount(form);
+					Assert.True(WaitFor(() => MountClass.phi.rateLastSet > 0, 3000));
+					File.WriteAllText(state, "name = Gamepad F710\naxes = 0 0 0 0\nbuttons = 0 0 0 0 0 0\n");
+					Assert.True(WaitFor(() => MountClass.phi.rateLastSet == 0, 3000));
+					Click(form, "joystickSettingsToolStripMenuItem");
+					Assert.True(Get<Form>(form, "_joystickForm").Visible);
+				}
+			}
+			finally
+			{
+				GamepadInput.GamepadDevices.StateFile = null;
+				File.Delete(state);
+			}
+		}
+
+		[Fact]
+		public void SensorPanelShowsNoTemperaturesWithoutAControllerAndSwitchesFansAndHeaters()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				var sensor = Get<uSensor>(form, "uSensor1");
+				Assert.Equal("N.C.", Get<Label>(sensor, "labelTempPrimary").Text);
+				Click(sensor, "buttonGraphTemperatures");
+				Assert.True(Get<Form>(sensor, "_tempGraphForm").Visible);
+				if (sensor.LabelFansOnOff == "ON") Click(sensor, "buttonFansOnOff");
+				Assert.True(WaitFor(() => sensor.LabelFansOnOff == "OFF", 3000));
+				Click(sensor, "buttonFansOnOff");
+				Assert.True(WaitFor(() => sensor.LabelFansOnOff == "ON" && MountClass.FanZone1IsOn, 3000));
+				Get<CheckBox>(sensor, "checkBoxHeaterPrimary").Checked = true;
+				Assert.True(WaitFor(() => MountClass.PrimaryHeaterIsOn, 3000));
+				Pump(500);
+				Assert.True(Get<CheckBox>(sensor, "checkBoxHeaterPrimary").Checked);
+				Get<CheckBox>(sensor, "checkBoxHeaterPrimary").Checked = false;
+				Assert.True(WaitFor(() => !MountClass.PrimaryHeaterIsOn, 3000));
+				Click(sensor, "buttonFansOnOff");
+				Assert.True(WaitFor(() => sensor.LabelFansOnOff == "OFF", 3000));
+			}
+		}
+
+		[Fact]
+		public void MountGraphsDrawDuringAGotoAndNewGraphOpensTheControllerGraph()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				Get<TabControl>(form, "tabControl2").SelectedTab = Get<TabPage>(form, "tabMount2");
+				var mount = Get<uMount>(form, "uMount1");
+				Click(mount, "buttonGet");
+				Type(mount, "textBoxTargetDec", "+70 00 00");
+				Click(mount, "buttonGoto");
+				var graph = Get<ZedGraph.ZedGraphControl>(Get<object>(form, "userControlMountGraphs1"), "zedGraphControl1");
+				Assert.True(WaitFor(() => graph.GraphPane.CurveList[0].Points.Count > 10, 5000));
+				Click(form, "newGraphToolStripMenuItem");
+				Assert.True(Get<Form>(form, "_graphForm").Visible);
+				MountClass.stopAllMotion();
+			}
+		}
+
+		[Fact]
+		public void FlipMirrorGoesToEitherPortStopsAndResets()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				Assert.True(WaitFor(() => Get<Label>(form, "labelM3WFConnectionStatus").Text == "M3 connected", 5000));
+				Click(form, "buttonGotoPort2WF");
+				Assert.True(WaitFor(() => Get<Label>(form, "labelM3WFStatus").Text == "Moving to Port 2", 3000));
+				Assert.True(WaitFor(() => Get<Button>(form, "buttonGotoPort2WF").Text == "Port 2 Active" && Get<Label>(form, "labelM3WFStatus").Text == "Move complete", 6000));
+				Click(form, "buttonGotoPort1WF");
+				Assert.True(WaitFor(() => Get<Label>(form, "labelM3WFStatus").Text == "Moving to Port 1", 3000));
+				Click(form, "buttonStopM3WF");
+				Assert.True(WaitFor(() => Get<Label>(form, "labelM3WFStatus").Text == "Move aborted", 6000));
+				Click(form, "buttonResetM3Motor");
+				Assert.True(WaitFor(() => !MountClass.M3MotorResetRequested, 3000));
+				Click(form, "buttonGotoPort1WF");
+				Assert.True(WaitFor(() => Get<Button>(form, "buttonGotoPort1WF").Text == "Port 1 Active", 6000));
+			}
+		}
+
+		[Fact]
+		public void HttpServerAnswersStatusMovesTheMountAndRefusesALogRequestWithoutClient()
+		{
+			using (var form = Open())
+			{
+				ConnectMount(form);
+				string http = StartHttp(form, 18082);
+				try
+				{
+					Assert.Equal("localhost", Get<ClassStatus>(form, "cStatus").tcpState);
+					string status = Http(http + "?cmd=getsystem");
+					Assert.Matches("^<\\?xml.*<system>.*<mount><connected>True</connected>.*</system>", status);
+					Http(http + "?device=mount&cmd=move&ra2000=02%2031%2049&dec2000=+89%2015%2051");
+					Assert.True(MountClass.trackingOn);
+					Assert.InRange(MountClass.targetDecRadians / Deg, 88.9, 89.6);
+					Assert.Equal("ERROR: Must specify alphanumeric clientId", Http(http + "autofocuslog").Trim());
+				}
+				finally
+				{
+					StopHttp(form);
+					MountClass.stopAllMotion();
+				}
+			}
+		}
+
+		[Fact]
+		public void AscomTelescopeDriverReadsAndSlewsTheMountAndClosingAsksFirst()
+		{
+			var form = Open();
+			try
+			{
+				ConnectMount(form);
+				var telescope = new ASCOM.RALRIVIK_Tele_20.Telescope();
+				var read = Task.Run(() => { telescope.Connected = true; return telescope.Altitude; });
+				Assert.True(WaitFor(() => read.IsCompleted, 8000));
+				Assert.InRange(read.Result, 1.0, 90.0);
+				var slew = Task.Run(() => telescope.SlewToCoordinatesAsync(2.53, 89.26));
+				Assert.True(WaitFor(() => slew.IsCompleted, 5000));
+				Assert.True(WaitFor(() => MountClass.trackingOn && Math.Abs(MountClass.targetDecRadians / Deg - 89.26) < 0.5, 5000), Message(form));
+
+				bool answered = false;
+				Answer(() => form.Close(), "MessageBoxForm", (Action<Form>)(m => { answered = true; m.DialogResult = DialogResult.Cancel; }));
+				Assert.True(answered, "no question");
+				Assert.True(form.Visible, "closed");
+				Task.Run(() => telescope.Connected = false).Wait(5000);
+				MountClass.stopAllMotion();
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void TabNamesRenameATabHideShowResizesAndHelpAboutAndConfigWork()
+		{
+			string tabNames = Home + @"\RALRIVIK2\Interface\TabNames.txt";
+			Directory.CreateDirectory(Path.GetDirectoryName(tabNames.Replace('\\', '/')));
+			File.WriteAllText(tabNames, "right, Sensors, Temps, default\n");
+			try
+			{
+				using (var form = Open())
+				{
+					Assert.Equal("Temps", Get<TabControl>(form, "tabControl1").SelectedTab.Text);
+					Assert.Contains("ServerPort = 8080", File.ReadAllText(TalviRen.Paths.AutoFocusClientConfigFile));
+					int wide = form.Width;
+					Click(form, "buttonHide");
+					Assert.Equal("SHOW", Get<Button>(form, "buttonHide").Text);
+					Assert.True(form.Width < wide / 2);
+					Click(form, "buttonHide");
+					Assert.Equal(wide, form.Width);
+					Click(form, "aboutToolStripMenuItem");
+					bool aboutShown = false;
+					foreach (Form f in Application.OpenForms) if (f is AboutBox1) { aboutShown = true; f.Close(); break; }
+					Assert.True(aboutShown);
+					Answer(() => Click(form, "observingFolderToolStripMenuItem"), "MessageBoxForm", (Action<Form>)(m => { }));
+					Assert.True(Directory.Exists(Home + @"\Observing"));
+				}
+			}
+			finally
+			{
+				File.Delete(tabNames);
+			}
+		}
 	}
 }
