@@ -875,7 +875,7 @@ namespace RALRIVIK
 
                 timerUpdateMountDisplay.Enabled = false;
 
-                int j = MountClass.arrayIndex;
+                int j = MountClass.getPreviousIndex();
                 double lst = MountClass.LSTArray[j];
                 double jd = MountClass.JDArray[j];
 

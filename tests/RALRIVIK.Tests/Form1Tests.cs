@@ -363,6 +363,7 @@ namespace RALRIVIK.Tests
 				catalogs.SelectedIndex = 0;
 				Row(list, "POLARIS").Selected = true;
 				Assert.StartsWith("POLARIS\r\nAzm ", Get<TextBox>(form, "textBoxCatalogInfo").Text);
+				Assert.Contains("\r\nDec +89 ", Get<TextBox>(form, "textBoxCatalogInfo").Text);
 
 				Click(form, "buttonCatalogGoto");
 				Assert.StartsWith("Slewing", Message(form));
