@@ -19,7 +19,7 @@ namespace RALRIVIK
         /// Message types requested in rotation, using autoRequestIndex to pick the next.
         /// </summary>
         internal byte[] autoRequestArray = new byte[] { (byte)Efa.EfaCommand.const_msg_position_motor, (byte)Efa.EfaCommand.const_msg_remainingGotoCount, 
-            (byte)Efa.EfaCommand.const_msg_gotoCompleted_aux, (byte)Efa.EfaCommand.const_msg_backlashCountdown_aux };
+            (byte)Efa.EfaCommand.const_msg_gotoCompleted_aux, (byte)Efa.EfaCommand.const_msg_backlashCountdown_aux, (byte)Command.GetTemperature };
         internal int autoRequestIndex = 0;
         internal bool autoRequestEnabled = true;
         internal bool stopMotion = false;

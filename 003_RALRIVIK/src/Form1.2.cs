@@ -175,7 +175,7 @@ namespace RALRIVIK
 			{
 				listViewFocus.SelectedItems[0].Remove();
 			}
-			saveListViewToCsv(PortNumber.Focuser1, EFAChannel.Focuser);
+			saveListViewToCsv(cStatus.activeFocRotPortNumber, EFAChannel.Focuser);
 			// After a delete the first remaining row is selected, so the list is never left
 			// without a selection while it still has rows.
 			if (listViewFocus.Items.Count > 0)
@@ -197,7 +197,7 @@ namespace RALRIVIK
 				// The text is parsed as a number first. Text that does not parse is rejected by
 				// the empty catch and nothing is saved.
 				double value = Convert.ToDouble(textBoxGotoRot.Text);
-				saveNewObject(value.ToString(), PortNumber.Focuser1, EFAChannel.Rotator);
+				saveNewObject(value.ToString(), cStatus.activeFocRotPortNumber, EFAChannel.Rotator);
 			}
 			catch { }
 		}
@@ -208,7 +208,7 @@ namespace RALRIVIK
 			{
 				listViewRotate.SelectedItems[0].Remove();
 			}
-			saveListViewToCsv(PortNumber.Focuser1, EFAChannel.Rotator);
+			saveListViewToCsv(cStatus.activeFocRotPortNumber, EFAChannel.Rotator);
 			if (listViewRotate.Items.Count > 0)
 			{
 				listViewRotate.Items[0].Selected = true;
@@ -562,7 +562,7 @@ namespace RALRIVIK
 		{
 			try
 			{
-				saveNewObject(textBoxGotoRot.Text, PortNumber.Focuser1, EFAChannel.Rotator);
+				saveNewObject(textBoxGotoRot.Text, cStatus.activeFocRotPortNumber, EFAChannel.Rotator);
 				listViewRotate.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 			}
 			catch { }
@@ -836,7 +836,7 @@ namespace RALRIVIK
 			try
 			{
 				double value = Convert.ToDouble(textBoxGotoFoc.Text);
-				saveNewObject(value.ToString(), PortNumber.Focuser1, EFAChannel.Focuser);
+				saveNewObject(value.ToString(), cStatus.activeFocRotPortNumber, EFAChannel.Focuser);
 				listViewFocus.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 			}
 			catch { }

@@ -171,7 +171,7 @@ namespace RALRIVIK
             if (channelNumber == EFAChannel.Focuser)
                 s = "FocPosition";
             else
-                s = "RotPosition.csv";
+                s = "RotPosition";
             s = s + "_Port" + portNumber.ToString() + ".csv";
             s = FileUtilities.DocumentsFocuser() + @"\" + s;
             return s;

@@ -1015,7 +1015,7 @@ namespace RALRIVIK
             }
             else
             {
-                if (SI == 0) return false;
+                if (SI > 0) return false;
             }
             string title;
             title = "Please select one or more rows below.";
@@ -1038,7 +1038,7 @@ namespace RALRIVIK
             }
             // Deletions are written straight back to the CSV, and afterwards the first remaining
             // row is selected.
-            saveListViewToCsv(PortNumber.Focuser1, EFAChannel.Focuser);
+            saveListViewToCsv(cStatus.activeFocRotPortNumber, EFAChannel.Focuser);
             if (listViewFocus.Items.Count > 0)
             {
                 listViewFocus.Items[0].Selected = true;
