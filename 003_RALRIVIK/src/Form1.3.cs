@@ -553,9 +553,9 @@ namespace RALRIVIK
 			buttonM3Down.MouseUp += new MouseEventHandler(this.buttonM3Down_MouseUp);
 			buttonM3Down.MouseDown += new MouseEventHandler(this.buttonM3Down_MouseDown);
 			buttonM3Left.MouseUp += new MouseEventHandler(this.buttonM3Left_MouseUp);
-			buttonM3Left.MouseDown += new MouseEventHandler(this.buttonM3Right_MouseDown);
+			buttonM3Left.MouseDown += new MouseEventHandler(this.buttonM3Left_MouseDown);
 			buttonM3Right.MouseUp += new MouseEventHandler(this.buttonM3Right_MouseUp);
-			buttonM3Right.MouseDown += new MouseEventHandler(this.buttonM3Left_MouseDown);
+			buttonM3Right.MouseDown += new MouseEventHandler(this.buttonM3Right_MouseDown);
 
 			comboBoxFocSpeed.SelectedIndexChanged += new EventHandler(this.comboBoxFocSpeed_SelectedIndexChanged);
 			comboBoxRotSpeed.SelectedIndexChanged += new EventHandler(this.comboBoxRotSpeed_SelectedIndexChanged);

@@ -637,17 +637,17 @@ namespace RALRIVIK
             // 
             // timerRequestStandardData
             // 
-            timerRequestStandardData.Interval = 250;
+            timerRequestStandardData.Interval = 50;
             timerRequestStandardData.Tick += timerRequestStandardData_Tick;
             // 
             // timerRequestStandardData2
             // 
-            timerRequestStandardData2.Interval = 250;
+            timerRequestStandardData2.Interval = 50;
             timerRequestStandardData2.Tick += timerRequestStandardData2_Tick;
             // 
             // timerRequestStandardData3
             // 
-            timerRequestStandardData3.Interval = 250;
+            timerRequestStandardData3.Interval = 50;
             timerRequestStandardData3.Tick += timerRequestStandardData3_Tick;
             // 
             // timerSendSecondGoto

@@ -89,12 +89,21 @@ namespace RALRIVIK.Tests
 		{
 			int next = 0;
 			Exception error = null;
+			var waiting = Stopwatch.StartNew();
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (next >= dialogs.Length || f.GetType().Name != (string)dialogs[next] || !f.Visible) continue;
+					if (!f.Visible || !f.Modal) continue;
+					if (next >= dialogs.Length || f.GetType().Name != (string)dialogs[next])
+					{
+						// A dialog nobody expects is closed after a while, so a test fails instead of hanging.
+						if (waiting.ElapsedMilliseconds < 10000) continue;
+						error = new Exception("Unexpected dialog " + f.GetType().Name + ": " + AllText(f));
+						f.DialogResult = DialogResult.Cancel;
+						break;
+					}
 					var user = (Action<Form>)dialogs[next + 1];
 					next += 2;
 					timer.Stop();
@@ -103,6 +112,7 @@ namespace RALRIVIK.Tests
 						try { user(f); }
 						catch (Exception ex) { error = ex; }
 						if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+						waiting.Restart();
 						timer.Start();
 					}));
 					break;
@@ -114,6 +124,13 @@ namespace RALRIVIK.Tests
 			timer.Dispose();
 			if (error != null) throw new Exception("In a dialog: " + error.Message, error);
 			Assert.True(next == dialogs.Length, "Not shown: " + (next < dialogs.Length ? dialogs[next] : ""));
+		}
+
+		static string AllText(Control control)
+		{
+			string text = control.Text;
+			foreach (Control child in control.Controls) text += " " + AllText(child);
+			return text;
 		}
 
 		internal static void Ok(Form dialog) { ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick(); }

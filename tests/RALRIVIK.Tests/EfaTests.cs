@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static RALRIVIK.Tests.Form1Tests;
+
+namespace RALRIVIK.Tests
+{
+	/// <summary>
+	/// The window's focuser, rotator, M3 and temperature jobs against EFA controller stand-ins on
+	/// pseudo-terminals (/dev/ttyUSB90..92); the test host runs with the serial shim (LD_PRELOAD).
+	/// </summary>
+	[Collection("AscomPorts")]
+	public class EfaTests
+	{
+		internal const string Link1 = "/dev/ttyUSB90", Link2 = "/dev/ttyUSB91", Link3 = "/dev/ttyUSB92";
+
+		/// <summary>One controller stand-in on one port.</summary>
+		internal sealed class StandIn : IDisposable
+		{
+			readonly Process _process;
+			public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
+			public readonly string TempsFile = Path.GetTempFileName();
+
+			public StandIn(string link)
+			{
+				File.WriteAllText(TempsFile, "primary = 12.5\nambient = 10\nsecondary = 11\nbackplate = 9.5\nm3 = 8\n");
+				var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EfaSim.exe") + "\" --link " + link + " --temps " + TempsFile)
+				{
+					UseShellExecute = false,
+					RedirectStandardInput = true,
+					RedirectStandardOutput = true
+				};
+				start.EnvironmentVariables.Remove("LD_PRELOAD");
+				_process = Process.Start(start);
+				_process.OutputDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
+				_process.BeginOutputReadLine();
+				Assert.True(WaitFor(() => Lines.ToArray().Length >= 2, 10000), "stand-in did not start");
+			}
+
+			public void Send(string line) { _process.StandardInput.WriteLine(line); _process.StandardInput.Flush(); }
+
+			public void Dispose()
+			{
+				try { Send("quit"); _process.WaitForExit(3000); } catch { }
+				if (!_process.HasExited) _process.Kill();
+				File.Delete(TempsFile);
+			}
+		}
+
+		internal static ClassChannel Channel(Form1 form, PortNumber port, EFAChannel channel) { return form.getChannel(port, channel); }
+
+		internal static bool IsConnected(Form1 form, PortNumber port) { return form.cCommon.GetPort(port).isConnected; }
+
+		static void Call(Form1 form, string method, params object[] args)
+		{
+			typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+		}
+
+		/// <summary>Assigns the ports, picks each link in its list and connects, as a user would.</summary>
+		internal static Form1 OpenConnected(bool port2 = false, bool m3 = false)
+		{
+			var form = Open();
+			Click(form, "rotatingFocuserToolStripMenuItem");
+			Click(form, port2 ? "hedrickFocuserToolStripMenuItem1" : "notAssignedToolStripMenuItem1");
+			if (m3 != Get<ToolStripMenuItem>(form, "m3ToolStripMenuItem").Checked) Click(form, "m3ToolStripMenuItem");
+			Get<RadioButton>(form, "radioButtonActivePort1").Checked = true;
+			Connect(form, PortNumber.Focuser1, Link1, "comboBoxSerialComFocus", "comboBoxSerialCom_DropDown", "buttonConnectFocus");
+			if (port2)
+			{
+				Get<RadioButton>(form, "radioButtonActivePort2").Checked = true;
+				Connect(form, PortNumber.Focuser2, Link2, "comboBoxSerialComFocusPort2", "comboBoxPort2_DropDown", "buttonConnectFocusPort2");
+				Get<RadioButton>(form, "radioButtonActivePort1").Checked = true;
+			}
+			if (m3) Connect(form, PortNumber.M3, Link3, "comboBoxSerialComM3", "comboBoxPort3_DropDown", "buttonConnectM3");
+			return form;
+		}
+
+		static void Connect(Form1 form, PortNumber port, string link, string combo, string dropDown, string button)
+		{
+			if (IsConnected(form, port)) return;
+			var list = Get<ComboBox>(form, combo);
+			Call(form, dropDown, list, EventArgs.Empty);
+			list.SelectedItem = link;
+			Click(form, button);
+			Assert.True(WaitFor(() => IsConnected(form, port), 8000), port + " did not connect: " + Message(form));
+		}
+
+		static double Position(Form1 form, PortNumber port, EFAChannel channel) { return Channel(form, port, channel).getPosition(); }
+
+		static bool Arrived(Form1 form, PortNumber port, EFAChannel channel, double target, double tolerance)
+		{
+			var c = Channel(form, port, channel);
+			return c.gotoIsOver() && Math.Abs(c.getPosition() - target) <= tolerance;
+		}
+
+		static void Press(Control button, bool down)
+		{
+			typeof(Control).GetMethod(down ? "OnMouseDown" : "OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+		}
+
+		[Fact]
+		public void PortMenusAssignTheDevicesAndEachPortConnectsAndDisconnects()
+		{
+			using (new StandIn(Link1))
+			using (new StandIn(Link2))
+			using (new StandIn(Link3))
+			{
+				using (var form = OpenConnected(port2: true, m3: true))
+				{
+					var right = Get<TabControl>(form, "tabControl1");
+					Assert.True(right.TabPages.Contains(Get<TabPage>(form, "tabRotate")));
+					Assert.True(Get<RadioButton>(form, "radioButtonActivePort2").Visible);
+					Assert.Equal("Hedrick Focuser", form.cStatus.focuser2.function);
+					Assert.Equal("M3", form.cStatus.M3.function);
+					Assert.True(IsConnected(form, PortNumber.Focuser2) && IsConnected(form, PortNumber.M3), "port 2, M3");
+					Assert.Equal(1000, Position(form, PortNumber.Focuser1, EFAChannel.Focuser), 0);
+
+					Get<RadioButton>(form, "radioButtonActivePort2").Checked = true;
+					Assert.Equal(PortNumber.Focuser2, form.cStatus.activeFocRotPortNumber);
+					Assert.Equal("Port 2 Active", Get<Label>(form, "labelFocusPortStatus").Text);
+					Click(form, "buttonConnectFocusPort2");
+					Assert.False(IsConnected(form, PortNumber.Focuser2), "port 2 disconnect");
+					Get<RadioButton>(form, "radioButtonActivePort1").Checked = true;
+
+					Click(form, "hedrickFocuserToolStripMenuItem");
+					Assert.False(right.TabPages.Contains(Get<TabPage>(form, "tabRotate")));
+					Click(form, "rotatingFocuserToolStripMenuItem");
+					Assert.True(right.TabPages.Contains(Get<TabPage>(form, "tabRotate")));
+					Click(form, "notAssignedToolStripMenuItem1");
+					Assert.False(Get<RadioButton>(form, "radioButtonActivePort2").Visible);
+					Click(form, "buttonConnectM3");
+					Assert.False(IsConnected(form, PortNumber.M3), "M3 disconnect");
+					Click(form, "m3ToolStripMenuItem");
+					Connect(form, PortNumber.Focuser1, Link1, "comboBoxSerialComFocus", "comboBoxSerialCom_DropDown", "buttonConnectFocus");
+					// OK in the controller settings keeps the open port as the port to connect at start.
+					Answer(() => Get<ComboBox>(form, "comboBoxOptionsFocus").SelectedItem = "Controller Settings",
+						"FormSettingsController", (Action<Form>)(d => Ok(d)));
+					Assert.Equal(Link1, form.cStatus.focuser1.communication);
+				}
+				using (var form = Open())
+				{
+					Assert.True(WaitFor(() => IsConnected(form, PortNumber.Focuser1), 8000), "auto-connect " + form.cStatus.focuser1.communication + " " + form.cStatus.focuser1.autoConnect);
+				}
+			}
+		}
+
+		[Fact]
+		public void FocuserRotatorAndM3JogWhileHeldAndStepByTheIncrement()
+		{
+			using (new StandIn(Link1))
+			using (new StandIn(Link3))
+			using (var form = OpenConnected(m3: true))
+			{
+				double start = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				Get<ComboBox>(form, "comboBoxFocSpeed").SelectedItem = "FAST";
+				Press(Get<Button>(form, "buttonFocMoveOut"), true);
+				Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > start + 50, 5000), "step 1");
+				Press(Get<Button>(form, "buttonFocMoveOut"), false);
+				Assert.True(WaitFor(() => Channel(form, PortNumber.Focuser1, EFAChannel.Focuser).gotoIsOver(), 5000), "step 2");
+				Pump(1000);
+				double stopped = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				Pump(1000);
+				Assert.Equal(stopped, Position(form, PortNumber.Focuser1, EFAChannel.Focuser), 0);
+
+				Get<ComboBox>(form, "comboBoxRotSpeed").SelectedItem = "SLOW";
+				double rotStart = Position(form, PortNumber.Focuser1, EFAChannel.Rotator);
+				Press(Get<Button>(form, "buttonRotCCW"), true);
+				Assert.True(WaitFor(() => Math.Abs(Position(form, PortNumber.Focuser1, EFAChannel.Rotator) - rotStart) > 0.05, 5000), "step 3");
+				Press(Get<Button>(form, "buttonRotCCW"), false);
+				Assert.True(WaitFor(() => Channel(form, PortNumber.Focuser1, EFAChannel.Rotator).gotoIsOver(), 5000), "step 4");
+
+				Get<ComboBox>(form, "comboBoxFocSpeed").SelectedItem = "INCREMENT";
+				Get<TextBox>(form, "textBoxFocJog").Text = "100";
+				Press(Get<Button>(form, "buttonFocMoveIn"), true);
+				Press(Get<Button>(form, "buttonFocMoveIn"), false);
+				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Focuser, stopped - 100, 2), 15000), "step 5");
+
+				Get<CheckBox>(form, "checkBoxTabM3UnlockCalibration").Checked = true;
+				Get<ComboBox>(form, "comboBoxM3Speed").SelectedItem = "FAST";
+				double tilt = Position(form, PortNumber.M3, EFAChannel.Rotator);
+				Press(Get<Button>(form, "buttonM3Left"), true);
+				Assert.True(WaitFor(() => Position(form, PortNumber.M3, EFAChannel.Rotator) < tilt - 0.5, 5000), "step 6");
+				Press(Get<Button>(form, "buttonM3Left"), false);
+				Assert.True(WaitFor(() => Channel(form, PortNumber.M3, EFAChannel.Rotator).gotoIsOver(), 5000), "step 7");
+				Get<ComboBox>(form, "comboBoxFocSpeed").SelectedItem = "FAST";
+			}
+		}
+	}
+}
