@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -188,6 +189,179 @@ namespace RALRIVIK.Tests
 				Press(Get<Button>(form, "buttonM3Left"), false);
 				Assert.True(WaitFor(() => Channel(form, PortNumber.M3, EFAChannel.Rotator).gotoIsOver(), 5000), "step 7");
 				Get<ComboBox>(form, "comboBoxFocSpeed").SelectedItem = "FAST";
+			}
+		}
+			[Fact]
+		public void GotoGetAndStopWithTheStagedApproachAndTheRotatorInDegreesAndMinutes()
+		{
+			using (var efa = new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				var focuser = Channel(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				focuser.backlash = 20;
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "5000";
+				Click(form, "buttonFocusGoto");
+				Assert.True(WaitFor(() => focuser.gotoBacklashActive || Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > 5010, 20000), "the approach from past the target");
+				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Focuser, 5000, 1), 20000), "focuser goto");
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "";
+				Click(form, "buttonFocusGet");
+				Assert.Equal("5000", Get<TextBox>(form, "textBoxGotoFoc").Text);
+
+				Get<TextBox>(form, "textBoxGotoRot").Text = "340 30";
+				Click(form, "buttonRotateGoto");
+				var rot = Channel(form, PortNumber.Focuser1, EFAChannel.Rotator);
+				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Rotator, 340.5, 0.01), 30000), "rotator goto " + rot.getPosition() + " " + rot.gotoIsOver() + " " + rot.gotoFastActive + rot.gotoSlowActive + rot.gotoBacklashActive + " " + rot.encoderTargetFinalGoto + " " + rot.dataRcvArray[1] + " " + Message(form) + " " + Get<TextBox>(form, "textBoxGotoRot").Text);
+				Click(form, "buttonRotateGet");
+				Assert.Equal(340.5, form.cCommon.ConvertDMS2Rad(Get<TextBox>(form, "textBoxGotoRot").Text) * 180 / Math.PI, 3);
+				var chart = (Bitmap)Get<PictureBox>(form, "pictureBoxB").Image;
+				int drawn = 0;
+				for (int x = 0; x < chart.Width; x++) for (int y = 0; y < chart.Height; y++) if (chart.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) drawn++;
+				Assert.True(drawn > 100, "rotator chart");
+
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "40000";
+				Click(form, "buttonFocusGoto");
+				Assert.StartsWith("Rotating Focuser IRF90 - Focuser - Out of Range", Message(form));
+
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "1000";
+				Click(form, "buttonFocusGoto");
+				Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) < 4500, 10000));
+				Click(form, "buttonStopAll");
+				Assert.True(WaitFor(() => focuser.gotoIsOver(), 5000));
+				Pump(1000);
+				double stopped = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				Pump(1000);
+				Assert.InRange(stopped, 1100, 4500);
+				Assert.Equal(stopped, Position(form, PortNumber.Focuser1, EFAChannel.Focuser), 0);
+			}
+		}
+			static string Csv(string name) { return File.ReadAllText(Home + @"\RALRIVIK2\Focuser\" + name); }
+
+		/// <summary>A click on one row of a list.</summary>
+		static void Pick(ListView list, int row)
+		{
+			foreach (ListViewItem item in list.Items) item.Selected = false;
+			list.Items[row].Selected = true;
+		}
+
+		static void ClearList(Form1 form, ListView list, string deleteRows)
+		{
+			foreach (ListViewItem item in list.Items) item.Selected = true;
+			if (list.Items.Count > 0) Click(form, deleteRows);
+		}
+
+		[Fact]
+		public void SavedPositionsOfEachPortAreSavedEditedDeletedAndGoneTo()
+		{
+			using (new StandIn(Link1))
+			using (new StandIn(Link2))
+			using (var form = OpenConnected(port2: true))
+			{
+				var focus = Get<ListView>(form, "listViewFocus");
+				var rotate = Get<ListView>(form, "listViewRotate");
+				ClearList(form, focus, "buttonFocDelete");
+				ClearList(form, rotate, "buttonRotateDelete");
+				Click(form, "buttonGetPositionSaveFocus");
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "1500";
+				Click(form, "buttonFocusSave");
+				Click(form, "button11");
+				Assert.Equal(new[] { "1500", "1000" }, new[] { focus.Items[0].Text, focus.Items[1].Text });
+				Assert.Single(rotate.Items);
+				Assert.Contains("\n1500,Micron,", Csv("FocPosition_PortFocuser1.csv"));
+				Assert.Contains("\n1000,Micron,", Csv("FocPosition_PortFocuser1.csv"));
+				Assert.True(File.Exists(Home + @"\RALRIVIK2\Focuser\RotPosition_PortFocuser1.csv"));
+
+				Pick(focus, 0);
+				Answer(() => Click(form, "buttonFocusEdit"), "FormEditPosition", (Action<Form>)(d => { Type(d, "textBoxPosition", "1200"); Type(d, "textBoxNote", "edited"); Ok(d); }));
+				Assert.Contains("\n1200,Micron,edited,", Csv("FocPosition_PortFocuser1.csv"));
+				Assert.Equal("1200", Get<TextBox>(form, "textBoxGotoFoc").Text);
+				Click(form, "buttonFocusGoto");
+				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Focuser, 1200, 1), 20000));
+
+				Pick(focus, 1);
+				Click(form, "buttonFocusDelete");
+				Assert.Single(focus.Items);
+				Assert.DoesNotContain("\n1000,", Csv("FocPosition_PortFocuser1.csv"));
+
+				Get<RadioButton>(form, "radioButtonActivePort2").Checked = true;
+				Assert.Empty(focus.Items);
+				Click(form, "buttonGetPositionSaveFocus");
+				Click(form, "buttonGetPositionSaveFocus");
+				Assert.Equal(2, focus.Items.Count);
+				Assert.Equal(2, Csv("FocPosition_PortFocuser2.csv").Split('\n').Length - 2);
+				Assert.Contains("\n1200,", Csv("FocPosition_PortFocuser1.csv"));
+				ClearList(form, focus, "buttonFocDelete");
+				Assert.Empty(focus.Items);
+				Assert.Equal(1, Csv("FocPosition_PortFocuser2.csv").Split('\n').Length - 1);
+				Get<RadioButton>(form, "radioButtonActivePort1").Checked = true;
+				Assert.Equal("1200", focus.Items[0].Text);
+			}
+		}
+
+		[Fact]
+		public void ChannelOptionsFindHomeSetThePositionAndLimitsAndAreSaved()
+		{
+			using (new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				var rotator = Channel(form, PortNumber.Focuser1, EFAChannel.Rotator);
+				Answer(() => Click(form, "buttonSetPosition"), "FormSetPosition", (Action<Form>)(d => { Type(d, "textBoxPosition", "100"); Ok(d); }));
+				Assert.Equal(100, rotator.getPosition(), 2);
+
+				var focuser = Channel(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				Answer(() => Get<ComboBox>(form, "comboBoxOptionsFocus").SelectedItem = "Controller Settings",
+					"FormSettingsController", (Action<Form>)(d =>
+					{
+						Type(d, "textBoxBacklash", "15");
+						((CheckBox)d.Controls.Find("checkBoxUnlock", true)[0]).Checked = true;
+						((CheckBox)d.Controls.Find("checkBoxRangeLimit", true)[0]).Checked = true;
+						Type(d, "textBoxMax", "20000");
+						Type(d, "textBoxMin", "500");
+						((CheckBox)d.Controls.Find("checkBoxHardstop", true)[0]).Checked = true;
+						Ok(d);
+					}));
+				Assert.Equal(15, focuser.backlash);
+				Assert.Equal(1, focuser.dataRcvArray[(int)eCommand.IsHardstopSwitchEnabled]);
+				Assert.Contains("<value>15</value>", File.ReadAllText(Home + @"\RALRIVIK2\Focuser\config1.xml"));
+
+				Answer(() => Get<ComboBox>(form, "comboBoxOptionsFocus").SelectedItem = "Display Settings",
+					"FormSettingsDisplay", (Action<Form>)(d => { Type(d, "textBoxDecimalPlaces", "1"); Ok(d); }));
+				Assert.Equal(1, focuser.decimalPlaces);
+
+				Get<ComboBox>(form, "comboBoxOptionsFocus").SelectedItem = "Home";
+				Assert.True(focuser.findingHome);
+				Assert.True(WaitFor(() => !focuser.findingHome && focuser.gotoIsOver(), 30000), "home");
+				Assert.Equal(1000, focuser.getPosition(), 0);
+				focuser.backlash = 0;
+				focuser.decimalPlaces = 0;
+				Click(form, "saveToolStripMenuItem");
+			}
+		}
+
+		[Fact]
+		public void TemperaturesAreShownGraphedLoggedAndCompensatedByTheFocuser()
+		{
+			using (var efa = new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				var sensor = Get<uSensor>(form, "uSensor1");
+				Assert.True(WaitFor(() => Get<Label>(sensor, "labelTempPrimary").Text == "12.5" && Get<Label>(sensor, "labelTempM3").Text == "8.0", 15000), "temperatures");
+				Assert.Equal("9.5", Get<Label>(sensor, "labelTempBackplate").Text);
+				Click(sensor, "buttonGraphTemperatures");
+				Assert.True(Get<Form>(sensor, "_tempGraphForm").Visible);
+				Call(form, "timerTemperatureLogger_Tick", null, EventArgs.Empty);
+				string log = Home + @"\RALRIVIK2\Temperature\Temperature_" + (DateTime.Now - TimeSpan.FromHours(12)).ToString("yyyy-MM-dd") + ".csv";
+				Assert.Contains(", 10.0, 12.5, 11.0, 8.0, 9.5", File.ReadAllText(log));
+
+				double start = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				Get<TextBox>(form, "textBoxTempCompensationDeltaTemp").Text = "0.5";
+				Get<TextBox>(form, "textBoxTempCompensationMove").Text = "-20";
+				Click(form, "buttonStartTempCompensation");
+				Assert.Equal("STOP", Get<Button>(form, "buttonStartTempCompensation").Text);
+				Get<System.Windows.Forms.Timer>(form, "timerTempCompensation").Interval = 500;
+				File.WriteAllText(efa.TempsFile, "primary = 11.5\nambient = 10\n");
+				Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > start + 15, 30000), "compensation");
+				Click(form, "buttonStartTempCompensation");
+				Assert.Equal("START", Get<Button>(form, "buttonStartTempCompensation").Text);
 			}
 		}
 	}
