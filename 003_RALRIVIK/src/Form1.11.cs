@@ -275,9 +275,9 @@ namespace RALRIVIK
         private void GotoPositionAngle(double targetPaDegs, double fieldAngleAtTargetDegs)
         {
             // The rotator delta is the field angle at the target minus the requested position
-            // angle plus the user offset; a field angle of 30, target 10 and offset 5 gives 25
-            // degrees.
-            double deltaDegs = fieldAngleAtTargetDegs - targetPaDegs + (double)numericFieldRotationOffsetDegs.Value;
+            // angle plus the user offset, folded into 0..360; a field angle of 30, target 10 and
+            // offset 5 gives 25 degrees.
+            double deltaDegs = forceDegreesPositive0to360(fieldAngleAtTargetDegs - targetPaDegs + (double)numericFieldRotationOffsetDegs.Value);
             // With the active port's device disconnected, nothing is sent to the rotator.
             if (!cCommon.GetPort(cStatus.activeFocRotPortNumber).isConnected)
                 return;

@@ -364,5 +364,118 @@ namespace RALRIVIK.Tests
 				Assert.Equal("START", Get<Button>(form, "buttonStartTempCompensation").Text);
 			}
 		}
+			[Fact]
+		public void RotatorDerotatesWithTheMountAndGoesToAndHoldsAPositionAngle()
+		{
+			using (new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				ConnectMountFor(form);
+				var rotator = Channel(form, PortNumber.Focuser1, EFAChannel.Rotator);
+				var mount = Get<uMount>(form, "uMount1");
+				Click(mount, "buttonGet");
+				Type(mount, "textBoxTargetDec", "+80 00 00");
+				Click(mount, "buttonGoto");
+				Assert.True(MountClass.trackingOn, Message(form));
+				Get<CheckBox>(form, "checkBoxRotateAltAzDerotate").Checked = false;
+				Get<CheckBox>(form, "checkBoxRotateAltAzDerotate").Checked = true;
+				Assert.True(Get<System.Windows.Forms.Timer>(form, "timerSendRate").Enabled);
+				Assert.True(WaitFor(() => Math.Abs(MountClass.RotatorRateRadiansPerSec * 180 / Math.PI * 3600 - Convert.ToDouble(Get<TextBox>(form, "textBoxRateB").Text)) < 0.5, 5000), "derotation rate");
+				Get<CheckBox>(form, "checkBoxRotateAltAzDerotate").Checked = false;
+				Pump(500);
+
+				Get<TextBox>(form, "textBoxRateB").Text = "360";
+				Click(form, "buttonRotateSetRate");
+				double before = rotator.getPosition();
+				Assert.True(WaitFor(() => Math.Abs(rotator.getPosition() - before) > 0.15, 5000), "manual rate");
+				Click(form, "buttonStopB");
+
+				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 60000), "mount settled");
+				Answer(() => Click(form, "buttonCalibratePositionAngle"), "FormCalibratePositionAngle", (Action<Form>)(d => { Type(d, "textBoxPositionAngle", "20"); Ok(d); }));
+				Assert.True(WaitFor(() => Math.Abs(Convert.ToDouble(Get<Label>(form, "labelCameraFieldAngle").Text) - 20) < 0.01, 3000), "calibrated PA");
+				Get<NumericUpDown>(form, "numericTargetPADegs").Value = 30;
+				Click(form, "buttonGotoPA");
+				Assert.True(WaitFor(() => rotator.gotoIsOver() && Math.Abs(Convert.ToDouble(Get<Label>(form, "labelCameraFieldAngle").Text) - 30) < 0.5, 20000), "goto PA " + Get<Label>(form, "labelCameraFieldAngle").Text + " rot " + rotator.getPosition() + " off " + Get<NumericUpDown>(form, "numericFieldRotationOffsetDegs").Value + " field " + Get<Label>(form, "labelMountFieldRotation").Text + " over " + rotator.gotoIsOver() + " fin " + rotator.encoderTargetFinalGoto + " " + Message(form));
+
+				Get<CheckBox>(form, "checkBoxMaintainPositionAngleAfterSlew").Checked = true;
+				Type(mount, "textBoxTargetDec", "+70 00 00");
+				Click(mount, "buttonGoto");
+				Assert.False(rotator.gotoIsOver());
+				Assert.True(WaitFor(() => rotator.gotoIsOver(), 20000), "hold PA");
+				Get<CheckBox>(form, "checkBoxMaintainPositionAngleAfterSlew").Checked = false;
+				MountClass.stopAllMotion();
+			}
+		}
+
+		static void ConnectMountFor(Form1 form)
+		{
+			var mount = Get<uMount>(form, "uMount1");
+			if (MountClass.Parker.isOffline) Click(mount, "buttonMountConnect");
+			Assert.True(WaitFor(() => !MountClass.Parker.isOffline, 5000));
+			Pump(500);
+			if (Get<Button>(mount, "buttonMountEnable").Text == "ENABLE") Click(mount, "buttonMountEnable");
+		}
+
+		[Fact]
+		public void M3PresetsAreGoneToCopiedSavedAndReadBack()
+		{
+			using (new StandIn(Link1))
+			using (new StandIn(Link3))
+			{
+				using (var form = OpenConnected(m3: true))
+				{
+					Get<CheckBox>(form, "checkBoxTabM3UnlockCalibration").Checked = true;
+					Assert.True(Get<Panel>(form, "panelM3Calibrate").Visible || !Get<TabPage>(form, "tabPageM3WF").Visible);
+					Get<TextBox>(form, "textBoxTarget3A_1").Text = "8";
+					Get<TextBox>(form, "textBoxTarget3B_1").Text = "20";
+					Click(form, "buttonSaveManualM3_1");
+					Click(form, "buttonGotoM3_1");
+					Assert.True(WaitFor(() => Arrived(form, PortNumber.M3, EFAChannel.Focuser, 8, 0.01) && Arrived(form, PortNumber.M3, EFAChannel.Rotator, 20, 0.01), 30000), "preset 1");
+					Pump(500);
+					Click(form, "buttonTargetSave2");
+					Assert.Equal(Get<TextBox>(form, "textBoxPosition3A").Text, Get<TextBox>(form, "textBoxTarget3A_2").Text);
+					Get<TextBox>(form, "textBoxTarget3B_2").Text = "25";
+					Click(form, "buttonSaveManualM3_2");
+					Click(form, "buttonGotoM3_2");
+					Assert.True(WaitFor(() => Arrived(form, PortNumber.M3, EFAChannel.Rotator, 25, 0.01), 30000), "preset 2");
+				}
+				Assert.StartsWith("Rotate, Tilt, Date, Time\r\n20,8,", File.ReadAllText(Home + @"\RALRIVIK2\M3\M3_1.csv").Replace("\r\n", "\n").Replace("\n", "\r\n"));
+				using (var form = Open())
+				{
+					Assert.Equal("25", Get<TextBox>(form, "textBoxTarget3B_2").Text);
+					Assert.Equal("8", Get<TextBox>(form, "textBoxTarget3A_1").Text);
+				}
+			}
+		}
+
+		[Fact]
+		public void EfaDebugTabShowsBytesAndFramesOfTheChosenPortsAndWritesTheLog()
+		{
+			using (new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				var debug = Get<TextBox>(form, "textBoxDebug");
+				Get<CheckBox>(form, "checkBoxDebugPort1").Checked = true;
+				Assert.True(WaitFor(() => debug.Text.Contains("src=0x12 dst=0x20 cmd=0x01"), 5000), "frames");
+				Get<CheckBox>(form, "checkBoxDebugOnlyShowTemperature").Checked = true;
+				debug.Text = "";
+				Assert.True(WaitFor(() => debug.Text.Contains("Command=GET_POS_REFPOS_MOVING_TEMPERATURE"), 10000), "temperature only");
+				Assert.DoesNotContain("cmd=0x01", debug.Text);
+				Get<CheckBox>(form, "checkBoxDebugOnlyShowTemperature").Checked = false;
+				Get<CheckBox>(form, "checkBoxDebugPort1").Checked = false;
+				Get<CheckBox>(form, "checkBoxShowBytes").Checked = true;
+				debug.Text = "";
+				Assert.True(WaitFor(() => debug.Text.Contains(" 3B\r\n"), 5000), "bytes");
+				Get<CheckBox>(form, "checkBoxShowBytes").Checked = false;
+
+				string log = Home + @"\RALRIVIK2\EFALog.txt";
+				if (File.Exists(log)) File.Delete(log);
+				Get<CheckBox>(form, "checkBoxEfaLogToFile").Checked = true;
+				Pump(1000);
+				Get<CheckBox>(form, "checkBoxEfaLogToFile").Checked = false;
+				Pump(300);
+				Assert.Contains("Command=", File.ReadAllText(log));
+			}
+		}
 	}
 }
