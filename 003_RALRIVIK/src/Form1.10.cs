@@ -36,9 +36,8 @@ namespace RALRIVIK
                 textBoxGotoFoc.Text = requestedPosition.ToString(strFormat);
             }
 
-            // The position is cast to int because the focuser server publishes whole steps. Any
-            // fraction is dropped, not rounded.
-            theServerAscomFocuser.positionToSend = (int)Focus.getPosition();
+            // The focuser server publishes whole steps, so the position is rounded to one.
+            theServerAscomFocuser.positionToSend = (int)Math.Round(Focus.getPosition());
             theServerAscomFocuser.temperatureToSend = Convert.ToDouble(uSensor1.TempPrimary);
             if (Focus.gotoIsOver()) theServerAscomFocuser.isMoving = false;
             else theServerAscomFocuser.isMoving = true;

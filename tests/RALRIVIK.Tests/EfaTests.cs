@@ -26,21 +26,29 @@ namespace RALRIVIK.Tests
 			public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
 			public readonly string TempsFile = Path.GetTempFileName();
 
-			public StandIn(string link)
+			public StandIn(string link, bool verbose = false)
 			{
 				File.WriteAllText(TempsFile, "primary = 12.5\nambient = 10\nsecondary = 11\nbackplate = 9.5\nm3 = 8\n");
-				var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EfaSim.exe") + "\" --link " + link + " --temps " + TempsFile)
+				var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EfaSim.exe") + "\" --link " + link + " --temps " + TempsFile + (verbose ? " --verbose" : ""))
 				{
 					UseShellExecute = false,
 					RedirectStandardInput = true,
-					RedirectStandardOutput = true
+					RedirectStandardOutput = true,
+					RedirectStandardError = verbose
 				};
 				start.EnvironmentVariables.Remove("LD_PRELOAD");
 				_process = Process.Start(start);
 				_process.OutputDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
 				_process.BeginOutputReadLine();
+				if (verbose)
+				{
+					_process.ErrorDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
+					_process.BeginErrorReadLine();
+				}
 				Assert.True(WaitFor(() => Lines.ToArray().Length >= 2, 10000), "stand-in did not start");
 			}
+
+			public bool Saw(string line) { return Array.IndexOf(Lines.ToArray(), line) >= 0; }
 
 			public void Send(string line) { _process.StandardInput.WriteLine(line); _process.StandardInput.Flush(); }
 
@@ -207,12 +215,13 @@ namespace RALRIVIK.Tests
 				Click(form, "buttonFocusGet");
 				Assert.Equal("5000", Get<TextBox>(form, "textBoxGotoFoc").Text);
 
-				Get<TextBox>(form, "textBoxGotoRot").Text = "340 30";
-				Click(form, "buttonRotateGoto");
 				var rot = Channel(form, PortNumber.Focuser1, EFAChannel.Rotator);
-				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Rotator, 340.5, 0.01), 30000), "rotator goto " + rot.getPosition() + " " + rot.gotoIsOver() + " " + rot.gotoFastActive + rot.gotoSlowActive + rot.gotoBacklashActive + " " + rot.encoderTargetFinalGoto + " " + rot.dataRcvArray[1] + " " + Message(form) + " " + Get<TextBox>(form, "textBoxGotoRot").Text);
+				double target = Math.Round(rot.getPosition()) + (rot.getPosition() > 20 ? -10.5 : 10.5);
+				Get<TextBox>(form, "textBoxGotoRot").Text = form.cCommon.DegreeToDMS_PlusMinusNoLimits(target, true);
+				Click(form, "buttonRotateGoto");
+				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Rotator, target, 0.01), 30000), "rotator goto");
 				Click(form, "buttonRotateGet");
-				Assert.Equal(340.5, form.cCommon.ConvertDMS2Rad(Get<TextBox>(form, "textBoxGotoRot").Text) * 180 / Math.PI, 3);
+				Assert.Equal(target, form.cCommon.ConvertDMS2Rad(Get<TextBox>(form, "textBoxGotoRot").Text) * 180 / Math.PI, 3);
 				var chart = (Bitmap)Get<PictureBox>(form, "pictureBoxB").Image;
 				int drawn = 0;
 				for (int x = 0; x < chart.Width; x++) for (int y = 0; y < chart.Height; y++) if (chart.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) drawn++;
@@ -333,7 +342,8 @@ namespace RALRIVIK.Tests
 				Assert.Equal(1000, focuser.getPosition(), 0);
 				focuser.backlash = 0;
 				focuser.decimalPlaces = 0;
-				Click(form, "saveToolStripMenuItem");
+				Answer(() => Click(form, "buttonSetPosition"), "FormSetPosition", (Action<Form>)(d => { ((CheckBox)d.Controls.Find("checkBoxReset", true)[0]).Checked = true; Ok(d); }));
+				Assert.Equal(0, rotator.offset);
 			}
 		}
 
@@ -476,6 +486,154 @@ namespace RALRIVIK.Tests
 				Pump(300);
 				Assert.Contains("Command=", File.ReadAllText(log));
 			}
+		}
+			[Fact]
+		public void HttpServerReportsAndMovesTheFocuserAndRotatorAndLinksThePort()
+		{
+			using (new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				string http = StartHttp(form, 18083);
+				try
+				{
+					Assert.True(WaitFor(() => Http(http + "?cmd=getsystem").Contains("<primary>12.5</primary>"), 15000), "temperatures");
+					string status = Http(http + "?device=focuser&cmd=move&position=1400");
+					Assert.Contains("<focuser><connected>True</connected>", status);
+					Assert.True(WaitFor(() => Http(http + "?cmd=getsystem").Contains("<focuser><connected>True</connected><position>1400</position><unit>Micron</unit><moving>False</moving><goto_complete>True</goto_complete>"), 20000), "focus move");
+					double rot = Position(form, PortNumber.Focuser1, EFAChannel.Rotator);
+					Http(http + "?device=rotator1&cmd=move&position=" + (rot - 5).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture));
+					Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Rotator, rot - 5, 0.01), 20000), "rotator move");
+					Assert.Contains("<rotator1><connected>True</connected><position>" + (rot - 5).ToString("0.000"), Http(http + "?cmd=getsystem"));
+					Http(http + "?device=focuser1&cmd=disconnect");
+					Assert.False(IsConnected(form, PortNumber.Focuser1));
+					Http(http + "?device=focuser1&cmd=connect");
+					Assert.True(WaitFor(() => IsConnected(form, PortNumber.Focuser1), 8000), "connect over HTTP");
+				}
+				finally
+				{
+					StopHttp(form);
+				}
+			}
+		}
+
+		[Fact]
+		public void AscomFocuserAndRotatorDriversMoveReadAndReverseTheDevice()
+		{
+			using (new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				var focuser = new ASCOM.RALRIVIK_Foc_20.Focuser();
+				var rotator = new ASCOM.RALRIVIK_Rot_21.Rotator();
+				Func<Func<object>, object> driver = call =>
+				{
+					var task = System.Threading.Tasks.Task.Run(call);
+					Assert.True(WaitFor(() => task.IsCompleted, 8000));
+					return task.Result;
+				};
+				driver(() => { focuser.Connected = true; rotator.Connected = true; return null; });
+				Assert.True(WaitFor(() => (double)driver(() => focuser.Temperature) == 12.5, 15000), "temperature");
+				driver(() => { focuser.Move(1300); return null; });
+				Assert.True(WaitFor(() => (bool)driver(() => focuser.IsMoving), 5000), "focuser moving");
+				Assert.True(WaitFor(() => !(bool)driver(() => focuser.IsMoving) && (int)driver(() => focuser.Position) == 1300, 20000), "focuser position " + driver(() => focuser.Position) + " " + driver(() => focuser.IsMoving) + " " + Position(form, PortNumber.Focuser1, EFAChannel.Focuser));
+				driver(() => { focuser.Move(3000); return null; });
+				Assert.True(WaitFor(() => (int)driver(() => focuser.Position) > 1400, 10000));
+				driver(() => { focuser.Halt(); return null; });
+				Assert.True(WaitFor(() => !(bool)driver(() => focuser.IsMoving), 10000), "halt");
+				Assert.InRange((int)driver(() => focuser.Position), 1400, 2900);
+
+				float start = (float)driver(() => rotator.Position);
+				driver(() => { rotator.Move(-4); return null; });
+				Assert.True(WaitFor(() => !(bool)driver(() => rotator.IsMoving) && Math.Abs((float)driver(() => rotator.Position) - (start - 4)) < 0.01, 20000), "relative move");
+				driver(() => { rotator.MoveAbsolute(start); return null; });
+				Assert.True(WaitFor(() => !(bool)driver(() => rotator.IsMoving) && Math.Abs((float)driver(() => rotator.Position) - start) < 0.01, 20000), "absolute move");
+				bool reversed = Channel(form, PortNumber.Focuser1, EFAChannel.Rotator).reversePositiveDirection;
+				Assert.Equal(reversed, (bool)driver(() => rotator.Reverse));
+				driver(() => { rotator.Reverse = reversed; return null; });
+				Pump(1000);
+				Assert.Equal(reversed, Channel(form, PortNumber.Focuser1, EFAChannel.Rotator).reversePositiveDirection);
+				driver(() => { rotator.Reverse = !reversed; return null; });
+				Assert.True(WaitFor(() => (bool)driver(() => rotator.Reverse) == !reversed, 5000), "reverse");
+				Assert.Equal(!reversed, Channel(form, PortNumber.Focuser1, EFAChannel.Rotator).reversePositiveDirection);
+				driver(() => { rotator.Reverse = reversed; return null; });
+				Assert.True(WaitFor(() => (bool)driver(() => rotator.Reverse) == reversed, 5000));
+				driver(() => { focuser.Connected = false; rotator.Connected = false; return null; });
+			}
+		}
+
+		[Fact]
+		public void HandBoxButtonJogsTheMountAndIsEchoed()
+		{
+			using (var efa = new StandIn(Link1))
+			using (var form = OpenConnected())
+			{
+				MountClass.stopAllMotion();
+				efa.Send("hc azm 15 3");
+				Assert.True(WaitFor(() => MountClass.phi.rateLastSet > 0 && efa.Saw("echo azm 15 3"), 5000), "pressed");
+				efa.Send("hc azm 15 0");
+				Assert.True(WaitFor(() => MountClass.phi.rateLastSet == 0 && efa.Saw("echo azm 15 0"), 5000), "released");
+				efa.Send("hc alt 16 2");
+				Assert.True(WaitFor(() => MountClass.theta.rateLastSet < 0, 5000), "negative");
+				efa.Send("hc alt 16 0");
+				Assert.True(WaitFor(() => MountClass.theta.rateLastSet == 0, 5000));
+			}
+		}
+
+		[Fact]
+		public void FramesGoOutWithTheirLengthAddressesAndChecksum()
+		{
+			using (var efa = new StandIn(Link1, verbose: true))
+			using (var form = OpenConnected())
+			{
+				Assert.True(efa.Saw("rx 3B 04 20 12 FE 00 CC"), "version probe");
+				Assert.True(efa.Saw("rx 3B 04 20 13 EE 00 DB"), "hard-stop query");
+				var focuser = Channel(form, PortNumber.Focuser1, EFAChannel.Focuser);
+				focuser.gotoSlowRange = 10000;
+				Get<TextBox>(form, "textBoxGotoFoc").Text = "1500";
+				Click(form, "buttonFocusGoto");
+				// GOTO2 (0x17) to 1500 um = 310931 counts = 04 BE 93, with its checksum.
+				Assert.True(WaitFor(() => efa.Saw("rx 3B 06 20 12 17 04 BE 93 5C"), 10000), "goto frame");
+			}
+		}
+
+		[Fact]
+		public void ReceiveParserSkipsNoiseAndBadChecksumsAndWaitsForTheRestOfAFrame()
+		{
+			using (var form = Open())
+			{
+				ClassEFA port = form.cStatus.focuser1;
+				Action<byte[]> receive = bytes =>
+				{
+					foreach (byte b in bytes) { port.rcvArray[port.rcvArrayIndex] = b; port.rcvArrayIndex = (port.rcvArrayIndex + 1) % port.rcvArray.Length; }
+					typeof(Form1).GetMethod("processRcvMessages", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { PortNumber.Focuser1 });
+				};
+				port.rcvArrayIndex = port.rcvArrayIndexUnprocessed = port.rcvArray.Length - 4;
+				port.ChanA.dataRcvArray[1] = 0;
+				// Noise, then a position reply whose checksum is wrong.
+				receive(new byte[] { 0x00, 0x7E, 0x3B, 0x06, 0x12, 0x20, 0x01, 0x00, 0x12, 0x34, 0x82 });
+				Assert.Equal(0, port.ChanA.dataRcvArray[1]);
+				// A good reply (0x001234) arriving in two pieces.
+				receive(new byte[] { 0x3B, 0x06, 0x12, 0x20 });
+				Assert.Equal(0, port.ChanA.dataRcvArray[1]);
+				receive(new byte[] { 0x01, 0x00, 0x12, 0x34, 0x81, 0x00 });
+				Assert.Equal(0x1234, port.ChanA.dataRcvArray[1]);
+				Assert.Equal(0, port.ChanB.dataRcvArray[1]);
+			}
+		}
+
+		[Fact]
+		public void UnitsAndEncoderCountsConvertBothWaysWithReverseOffsetAndWrap()
+		{
+			var rotator = new ClassChannel { convert = 36408, maxEncoder = 13106880, reversePositiveDirection = true, offset = 100 };
+			foreach (double degrees in new[] { 150.0, 300.0, 50.0 })
+			{
+				double counts = rotator.ConvertUnitToEncoder(degrees);
+				Assert.InRange(counts, 0, rotator.maxEncoder);
+				Assert.Equal(degrees, rotator.convertEncoderToUnit(counts), 6);
+			}
+			var focuser = new ClassChannel { convert = 207.2876, maxEncoder = 6840490.8 };
+			Assert.Equal(310931.4, focuser.ConvertUnitToEncoder(1500), 1);
+			// A count just under 0xFFFFFF is a small negative position.
+			Assert.Equal(-10.0 / 207.2876, focuser.convertEncoderToUnit(0xFFFFFF - 10), 6);
 		}
 	}
 }

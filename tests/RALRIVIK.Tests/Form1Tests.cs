@@ -620,7 +620,7 @@ namespace RALRIVIK.Tests
 				using (var form = Open())
 				{
 					Assert.Equal("Temps", Get<TabControl>(form, "tabControl1").SelectedTab.Text);
-					Assert.Contains("ServerPort = 8080", File.ReadAllText(TalviRen.Paths.AutoFocusClientConfigFile));
+					Assert.Contains("ServerPort = " + form.cStatus.tcpPortNumber, File.ReadAllText(TalviRen.Paths.AutoFocusClientConfigFile));
 					int wide = form.Width;
 					Click(form, "buttonHide");
 					Assert.Equal("SHOW", Get<Button>(form, "buttonHide").Text);

@@ -571,9 +571,9 @@ public bool Reverse
     }
     set
     {
-        // The assigned value is ignored; any assignment only sends the reverse flag, and the
-        // server's reply decides the new state.
-        reverseRequested = true;
+        // The program toggles the direction on the reverse flag, so it is sent only for a
+        // change; the server's reply decides the new state.
+        if (value != isReversed) reverseRequested = true;
     }
 }
 
