@@ -1073,7 +1073,8 @@ namespace RALRIVIK
             // The previous bitmap is disposed before it is replaced, so each redraw does not leak
             // a GDI bitmap.
             imageChartRotate.Dispose();
-            imageChartRotate = new Bitmap(wt, ht, PixelFormat.Format24bppRgb);
+            // 32-bit: under Mono a picture box shows a 24-bit bitmap as black.
+            imageChartRotate = new Bitmap(wt, ht, PixelFormat.Format32bppArgb);
             gfx = Graphics.FromImage(imageChartRotate);
             if (cCommon.GetPort(cStatus.activeFocRotPortNumber).isConnected)
             {
