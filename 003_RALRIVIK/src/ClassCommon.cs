@@ -744,22 +744,20 @@ namespace RALRIVIK
 			while(inDouble>2*Math.PI)inDouble-=2*Math.PI;
 
 			inDouble = 3.819718634205488 * inDouble;		// convert to hours
+			double scale = Math.Pow(10, requiredDecimalPlaces);
+			inDouble = Math.Round(inDouble * 3600 * scale) / scale;	// seconds rounded as shown, so 59.996 s carries over
 
-			double temp = Math.Floor(inDouble);
+			double temp = Math.Floor(inDouble / 3600);
 			s = temp.ToString("");
 			string returnString = s + " ";
 
-			inDouble -= temp;
-			inDouble *= 60;									// this is minutes
-
-			temp = Math.Floor(inDouble);
+			inDouble -= temp * 3600;
+			temp = Math.Floor(inDouble / 60);									// this is minutes
 			s = temp.ToString("00");
 			returnString += s + " ";
 
-			inDouble -= temp;
-			inDouble *= 60;									// this is seconds
-			temp = Math.Round (inDouble, requiredDecimalPlaces);
-			s = temp.ToString("0"+GetStringFormat(requiredDecimalPlaces));
+			inDouble -= temp * 60;									// this is seconds
+			s = inDouble.ToString("0"+GetStringFormat(requiredDecimalPlaces));
 			returnString += s;
 			return(returnString);
 

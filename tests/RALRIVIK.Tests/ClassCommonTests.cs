@@ -35,11 +35,13 @@ namespace RALRIVIK.Tests
 		}
 
 		[Fact]
-		public void AnglesJustUnderAWholeDegreeCarryIntoTheDegrees()
+		public void AnglesAndTimesJustUnderAWholeUnitCarryOver()
 		{
 			var common = new ClassCommon();
 			Assert.Equal("30 00 00.00", common.RadToDMS_PlusMinusNoLimits((30 - 1e-13) * Math.PI / 180));
 			Assert.Equal("-12 30 15.50", common.RadToDMS_PlusMinusNoLimits(-(12 + 30 / 60.0 + 15.5 / 3600) * Math.PI / 180));
+			Assert.Equal("7 43 00", common.RadToHMS((7 + 42 / 60.0 + 59.8 / 3600) * Math.PI / 12, 0));
+			Assert.Equal("7 42 59.800", common.RadToHMS((7 + 42 / 60.0 + 59.8 / 3600) * Math.PI / 12, 3));
 		}
 	}
 }
