@@ -55,7 +55,7 @@ namespace RALRIVIK
 
         private void startPlateSolve2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string _startupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            string _startupPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             string _MyPath = Path.Combine(_startupPath, "PlateSolve2.exe");
             Process process = new Process();
             process.StartInfo.FileName = _MyPath;

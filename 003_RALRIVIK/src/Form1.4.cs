@@ -488,6 +488,7 @@ namespace RALRIVIK
                             {
                                 MaxCam = new MaximCamNS.MaximCam();
                                 MaxCam.LinkEnabled = true;
+                                if (!MaxCam.LinkEnabled) throw new InvalidOperationException();
                             }
                             catch
                             {

@@ -509,7 +509,7 @@ namespace RALRIVIK
                         uFocusScript1.AutoFocusStatus = s;
 
                         System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
-                        string RefinePointProcessFile = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\ZenbeTro Instruments\ZenbeTro Interface\PlateSolve2.exe";
+                        string RefinePointProcessFile = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"/ZenbeTro Instruments/ZenbeTro Interface/PlateSolve2.exe";
 
                         myProcess.StartInfo.FileName = RefinePointProcessFile;
                         string imageMetrixFilename;
@@ -552,12 +552,13 @@ namespace RALRIVIK
                         if (File.Exists(imageMetrixFilename))
                             File.Delete(imageMetrixFilename);
 
-                        // The solver receives one comma-separated argument list: the first image
-                        // path, the results file path, and the auto-close option.
+                        // The solver receives one comma-separated argument, quoted so that paths with
+                        // spaces stay one argument: the first image path, the results file path,
+                        // and the auto-close option.
                         argument = uFocusScript1.ScriptFocusFolder + uFocusScript1.ScriptFocusFirstFile;
                         argument = argument + "," + imageMetrixFilename;
-                        myProcess.StartInfo.Arguments = argument;
-                        myProcess.StartInfo.Arguments += "," + uFocusScript1.AutoClosePlateSolveArgument;
+                        myProcess.StartInfo.Arguments = "\"" + argument;
+                        myProcess.StartInfo.Arguments += "," + uFocusScript1.AutoClosePlateSolveArgument + "\"";
                         myProcess.Start();
 
                         // Reset here so step 5 starts its 180-second timeout from the moment the

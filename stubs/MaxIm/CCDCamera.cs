@@ -3,7 +3,11 @@
 // synthetic star field for the set subframe and binning; SaveImage writes it as a 16-bit FITS
 // file. Like the camera program linked to a telescope, it asks the telescope driver named by
 // TelescopeDriverId for the pointing at exposure start and writes it into the FITS header
-// (OBJCTRA/OBJCTDEC) when the driver can reach its program.
+// (OBJCTRA/OBJCTDEC) when the driver can reach its program. Like a camera program linked to a
+// focuser, it reads the focuser position through the driver named by FocuserDriverId and blurs
+// its stars by the distance from the best focus that the environment variable CAMERA_BEST_FOCUS
+// gives (microns; unset: sharp stars). With CAMERA_OFFLINE=1 the camera program cannot be reached:
+// creating the camera fails, as a COM server that does not start.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,11 +22,13 @@ namespace MaxIm
 	{
 		/// <summary>Driver of the telescope the simulated camera program is linked to.</summary>
 		public static string TelescopeDriverId = "ASCOM.RALRIVIK_Tele_20.Telescope";
+		/// <summary>Driver of the focuser the simulated camera program is linked to.</summary>
+		public static string FocuserDriverId = "ASCOM.RALRIVIK_Foc_20.Focuser";
 
 		const short Width = 1536, Height = 1024, FilterCount = 5;
 		static readonly object telescopeLock = new object();
-		static object telescope;
-		static bool telescopeLookedUp;
+		static object telescope, focuser;
+		static bool telescopeLookedUp, focuserLookedUp;
 
 		bool linked;
 		short filter, startX, startY, numX = Width, numY = Height, binX = 1, binY = 1;
@@ -30,6 +36,12 @@ namespace MaxIm
 		volatile bool imageReady;
 		int frameNumber;
 		List<string> header = new List<string>();
+
+		public CCDCamera()
+		{
+			if (Environment.GetEnvironmentVariable("CAMERA_OFFLINE") == "1")
+				throw new InvalidOperationException("The camera program is not running");
+		}
 
 		public bool DisableAutoShutdown { get; set; }
 		public short ExposureTime { get; set; }
@@ -83,9 +95,10 @@ namespace MaxIm
 			header = MakeHeader(duration, start);
 			int sx = startX, sy = startY, nx = numX, ny = numY, bx = binX, by = binY;
 			int seed = ++frameNumber;
+			double sigma = StarSigma();
 			Thread t = new Thread(() =>
 			{
-				double[,] data = Render(sx, sy, nx, ny, bx, by, light != 0 ? duration : 0, seed);
+				double[,] data = Render(sx, sy, nx, ny, bx, by, light != 0 ? duration : 0, seed, sigma);
 				int wait = (int)(duration * 1000 - (DateTime.UtcNow - start).TotalMilliseconds);
 				if (wait > 0) Thread.Sleep(wait);
 				image = data;
@@ -97,10 +110,24 @@ namespace MaxIm
 		}
 
 		/// <summary>
-		/// Fixed star field on the sensor (unbinned pixels), Gaussian stars of 1.8 px sigma over a
+		/// Star sigma in unbinned pixels: 1.8 at best focus, growing as sqrt(1 + (d / 200 um)^2)
+		/// with the focuser's distance d from CAMERA_BEST_FOCUS.
+		/// </summary>
+		static double StarSigma()
+		{
+			double best, position;
+			if (!double.TryParse(Environment.GetEnvironmentVariable("CAMERA_BEST_FOCUS"), NumberStyles.Float, CultureInfo.InvariantCulture, out best)
+				|| !ReadDriver(FocuserDriverId, ref focuser, ref focuserLookedUp, "Position", out position))
+				return 1.8;
+			double d = (position - best) / 200;
+			return 1.8 * Math.Sqrt(1 + d * d);
+		}
+
+		/// <summary>
+		/// Fixed star field on the sensor (unbinned pixels), Gaussian stars of the given sigma over a
 		/// sky background, with noise; each binned pixel sums its unbinned pixels.
 		/// </summary>
-		static double[,] Render(int sx, int sy, int nx, int ny, int bx, int by, double seconds, int seed)
+		static double[,] Render(int sx, int sy, int nx, int ny, int bx, int by, double seconds, int seed, double sigma)
 		{
 			double[,] data = new double[ny, nx];
 			Random noise = new Random(seed);
@@ -110,7 +137,6 @@ namespace MaxIm
 					data[y, x] = bx * by * (bias + sky) + Math.Sqrt(bx * by * (sky + 25)) * Gauss(noise);
 			if (seconds <= 0) return data;
 			Random stars = new Random(12345);
-			const double sigma = 1.8;
 			for (int i = 0; i < 400; i++)
 			{
 				double cx = stars.NextDouble() * Width, cy = stars.NextDouble() * Height;
@@ -159,23 +185,30 @@ namespace MaxIm
 		/// <summary>RA (hours) and Dec (degrees) from the linked telescope's driver, if it connects.</summary>
 		static bool ReadTelescope(out double ra, out double dec)
 		{
-			ra = dec = 0;
+			dec = 0;
+			return ReadDriver(TelescopeDriverId, ref telescope, ref telescopeLookedUp, "RightAscension", out ra)
+				&& ReadDriver(TelescopeDriverId, ref telescope, ref telescopeLookedUp, "Declination", out dec);
+		}
+
+		/// <summary>A number property of a linked device's driver, connecting it first; false if it cannot.</summary>
+		static bool ReadDriver(string driverId, ref object driver, ref bool lookedUp, string property, out double value)
+		{
+			value = 0;
 			lock (telescopeLock)
 			{
 				try
 				{
-					if (!telescopeLookedUp)
+					if (!lookedUp)
 					{
-						telescopeLookedUp = true;
-						Type t = FindType(TelescopeDriverId);
-						if (t != null) telescope = Activator.CreateInstance(t);
+						lookedUp = true;
+						Type t = FindType(driverId);
+						if (t != null) driver = Activator.CreateInstance(t);
 					}
-					if (telescope == null) return false;
-					Type tt = telescope.GetType();
-					if (!(bool)tt.GetProperty("Connected").GetValue(telescope, null))
-						tt.GetProperty("Connected").SetValue(telescope, true, null);
-					ra = (double)tt.GetProperty("RightAscension").GetValue(telescope, null);
-					dec = (double)tt.GetProperty("Declination").GetValue(telescope, null);
+					if (driver == null) return false;
+					Type tt = driver.GetType();
+					if (!(bool)tt.GetProperty("Connected").GetValue(driver, null))
+						tt.GetProperty("Connected").SetValue(driver, true, null);
+					value = Convert.ToDouble(tt.GetProperty(property).GetValue(driver, null));
 					return true;
 				}
 				catch
