@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Xml;
 using TalviRen;
@@ -210,7 +211,7 @@ namespace AutoFocusClientDll
 					// The status value is parsed as a double and then truncated toward zero, so
 					// 1234.9 returns 1234; checked makes a value beyond int range throw
 					// OverflowException instead of wrapping.
-					if (match.Success && double.TryParse(match.Groups[1].Value, out pos))
+					if (match.Success && double.TryParse(match.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out pos))
 						return checked((int)pos);
 
 					throw new Exception("Not available");
@@ -233,7 +234,7 @@ namespace AutoFocusClientDll
 
 					var match = Regex.Match(statusXml, @"<auto_focus_last_result_tolerance_microns>(.+)</auto_focus_last_result_tolerance_microns>");
 					double pos;
-					if (match.Success && double.TryParse(match.Groups[1].Value, out pos))
+					if (match.Success && double.TryParse(match.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out pos))
 						return pos;
 
 					throw new Exception("Not available");
@@ -321,7 +322,7 @@ namespace AutoFocusClientDll
 			{
 				// ExposureLengthSeconds is added to the query as written, so a value of 0 is still
 				// sent.
-				var url = "?cmd=startautofocus&clientId=" + _clientId + "&exposureLength=" + ExposureLengthSeconds;
+				var url = "?cmd=startautofocus&clientId=" + _clientId + "&exposureLength=" + ExposureLengthSeconds.ToString(CultureInfo.InvariantCulture);
 				if (PreventFilterChange)
 					url += "&suppressFilterChange";
 
@@ -330,7 +331,7 @@ namespace AutoFocusClientDll
 			}
 			else if (_focusServerType == FocusServerType.RALRIVIK2)
 			{
-				var url = "?device=focuser&cmd=startautofocus&clientId=" + _clientId;
+				var url = "?device=focuser&cmd=startautofocus&clientId=" + _clientId + "&exposureLength=" + ExposureLengthSeconds.ToString(CultureInfo.InvariantCulture);
 
 				var result = HttpGet(url);
 				CheckValidStatusResponse(result);
@@ -430,7 +431,7 @@ namespace AutoFocusClientDll
 					// Although this property returns a double, the parsed value is truncated to an
 					// int first, so 5012.7 is reported as 5012.0 and a value outside int range
 					// throws OverflowException.
-					if (match.Success && double.TryParse(match.Groups[1].Value, out pos))
+					if (match.Success && double.TryParse(match.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out pos))
 						return checked((int)pos);
 
 					throw new Exception("Not available");
@@ -441,7 +442,7 @@ namespace AutoFocusClientDll
 
 					var match = Regex.Match(statusXml, @"<system>.*<focuser>.*<position>(.+)</position>.*</focuser>.*</system>");
 					double pos;
-					if (match.Success && double.TryParse(match.Groups[1].Value, out pos))
+					if (match.Success && double.TryParse(match.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out pos))
 						return checked((int)pos);
 
 					throw new Exception("Not available");
@@ -460,7 +461,7 @@ namespace AutoFocusClientDll
 		{
 			if (_focusServerType == FocusServerType.RALRIVIK3 || _focusServerType == FocusServerType.RALRIVIK2)
 			{
-				var str = "?device=focuser&cmd=move&position=" + position;
+				var str = "?device=focuser&cmd=move&position=" + position.ToString(CultureInfo.InvariantCulture);
 
 				var result = HttpGet(str);
 
@@ -688,9 +689,9 @@ namespace AutoFocusClientDll
 
 			try
 			{
-				// Conversion uses the current culture, so a decimal separator the culture does not
-				// expect raises the XmlException below.
-				return (T)Convert.ChangeType(node.InnerText, typeof(T));
+				// The server writes numbers with a '.' decimal point whatever the client's culture;
+				// text that is no number raises the XmlException below.
+				return (T)Convert.ChangeType(node.InnerText, typeof(T), CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{

@@ -139,9 +139,11 @@ namespace RALRIVIK
             Config.Instance.SaveToFile();
         }
 
+        /// <summary>The demo sweeps and analyses the images of Observing\AutoFocusDemo, as at start.</summary>
         private void checkBoxAutoFocusDemo_CheckedChanged(object sender, EventArgs e)
         {
             if (cCommon != null) cCommon.cStatus.AutoFocusDemo = checkBoxAutoFocusDemo.Checked;
+            if (checkBoxAutoFocusDemo.Checked) ScriptFocusFolder = FileUtilities.DocumentsZenbeTro_Instruments() + "\\Observing\\AutoFocusDemo\\";
         }
 
         public void buttonScriptsFocusStart_Click(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace MaxIm
 		}
 
 		public bool DisableAutoShutdown { get; set; }
-		public short ExposureTime { get; set; }
+		public short ExposureTime { get; set; } = 1;
 		public short CameraXSize { get { return Width; } }
 		public short CameraYSize { get { return Height; } }
 		public bool ImageReady { get { return imageReady; } }

@@ -388,7 +388,7 @@ namespace ASCOM.RALRIVIK_Tele_20
 
         public void Dispose()
         {
-            throw new System.NotImplementedException();
+            Connected = false;
         }
 
         #region ITelescopeV3 Members
