@@ -520,6 +520,7 @@ namespace RALRIVIK
                             DirectoryInfo dirInfo = new DirectoryInfo(uFocusScript1.ScriptFocusFolder);
                             FileInfo[] fileInfo;
                             fileInfo = dirInfo.GetFiles("*.*");
+                            Array.Sort(fileInfo, (a, b) => string.CompareOrdinal(a.Name, b.Name)); // name order, as Windows lists a folder
                             bool f = true;
 
                             for (int i=0; i<fileInfo.Length; i++)

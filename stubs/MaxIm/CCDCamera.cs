@@ -79,14 +79,16 @@ namespace MaxIm
 		}
 
 		/// <summary>
-		/// Starts an exposure of the subframe (in binned pixels); light 0 takes a dark frame and a
-		/// filter of -1 keeps the current one. ImageReady turns true when the exposure time is over.
+		/// Starts an exposure of the subframe (in binned pixels, cut at the edge of the binned
+		/// sensor); light 0 takes a dark frame and a filter of -1 keeps the current one. ImageReady
+		/// turns true when the exposure time is over.
 		/// </summary>
 		public bool Expose(double duration, short light, short filterSlot)
 		{
 			if (!linked) throw new InvalidOperationException("Camera is not linked");
-			if (startX < 0 || startY < 0 || numX < 1 || numY < 1
-				|| (startX + numX) * binX > Width || (startY + numY) * binY > Height)
+			numX = (short)Math.Min(numX, Width / binX - startX);
+			numY = (short)Math.Min(numY, Height / binY - startY);
+			if (startX < 0 || startY < 0 || numX < 1 || numY < 1)
 				throw new InvalidOperationException("Subframe is outside the sensor");
 			if (filterSlot >= 0) Filter = filterSlot;
 			imageReady = false;
