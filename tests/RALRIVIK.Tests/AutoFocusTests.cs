@@ -223,7 +223,7 @@ namespace RALRIVIK.Tests
 		{
 			using (var form = Open())
 			{
-				Click(form, "cDK700ToolStripMenuItem");
+				ConnectMount(form);
 				var mount = Get<uMount>(form, "uMount1");
 				Get<TextBox>(mount, "textBoxPlateSolveExposureTime").Text = "1";
 				Get<TextBox>(mount, "textBoxAutoMountModelAzmSteps").Text = "2";

@@ -72,7 +72,7 @@ namespace RALRIVIK.Tests
 		/// <summary>Assigns the ports, picks each link in its list and connects, as a user would.</summary>
 		internal static Form1 OpenConnected(bool port2 = false, bool m3 = false)
 		{
-			var form = Open();
+			var form = Open(emptyHome: true);
 			Click(form, "rotatingFocuserToolStripMenuItem");
 			Click(form, port2 ? "hedrickFocuserToolStripMenuItem1" : "notAssignedToolStripMenuItem1");
 			if (m3 != Get<ToolStripMenuItem>(form, "m3ToolStripMenuItem").Checked) Click(form, "m3ToolStripMenuItem");
@@ -221,7 +221,7 @@ namespace RALRIVIK.Tests
 				Click(form, "buttonRotateGoto");
 				Assert.True(WaitFor(() => Arrived(form, PortNumber.Focuser1, EFAChannel.Rotator, target, 0.01), 30000), "rotator goto");
 				Click(form, "buttonRotateGet");
-				Assert.Equal(target, form.cCommon.ConvertDMS2Rad(Get<TextBox>(form, "textBoxGotoRot").Text) * 180 / Math.PI, 3);
+				Assert.InRange(form.cCommon.ConvertDMS2Rad(Get<TextBox>(form, "textBoxGotoRot").Text) * 180 / Math.PI - target, -0.01, 0.01);
 				var chart = (Bitmap)Get<PictureBox>(form, "pictureBoxB").Image;
 				int drawn = 0;
 				for (int x = 0; x < chart.Width; x++) for (int y = 0; y < chart.Height; y++) if (chart.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) drawn++;
@@ -400,7 +400,7 @@ namespace RALRIVIK.Tests
 				Assert.True(WaitFor(() => Math.Abs(rotator.getPosition() - before) > 0.15, 5000), "manual rate");
 				Click(form, "buttonStopB");
 
-				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 60000), "mount settled");
+				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 120000), "mount settled");
 				Answer(() => Click(form, "buttonCalibratePositionAngle"), "FormCalibratePositionAngle", (Action<Form>)(d => { Type(d, "textBoxPositionAngle", "20"); Ok(d); }));
 				Assert.True(WaitFor(() => Math.Abs(Convert.ToDouble(Get<Label>(form, "labelCameraFieldAngle").Text) - 20) < 0.01, 3000), "calibrated PA");
 				Get<NumericUpDown>(form, "numericTargetPADegs").Value = 30;

@@ -141,7 +141,7 @@ namespace RALRIVIK.Tests
 
 		const double Deg = Math.PI / 180;
 
-		static void ConnectMount(Form1 form)
+		internal static void ConnectMount(Form1 form)
 		{
 			Click(form, "cDK700ToolStripMenuItem");
 			var mount = Get<uMount>(form, "uMount1");

@@ -564,6 +564,8 @@ namespace ASCOM.RALRIVIK_Tele_20
                 {
                     try
                     {
+                        // Values of an earlier link are not given out until the new link reports.
+                        _hasRefreshedOnce = false;
                         ConnectToRalrivik();
                         _connected = true;
                     }
