@@ -22,7 +22,9 @@ namespace RALRIVIK.Tests
 		internal static Form1 Open(bool emptyHome = false)
 		{
 			if (emptyHome && Directory.Exists(Home)) Directory.Delete(Home, true);
-			// The program has one window for its life; the windows of earlier tests are forgotten.
+			// The program has one window for its life, on the real clock; the windows of earlier
+			// tests are forgotten and the stepped clock of the MountClass tests is put back.
+			MountClass.UtcNow = () => DateTime.UtcNow;
 			typeof(MountClass).GetField("ExternalParkerRequests", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(MountClass).GetField("EventMountSlew", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			typeof(TalviRen.ComWrappers.ComAcrServerChannel).GetField("DataWaiting", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MountClass.Parker, null);
