@@ -13,9 +13,9 @@
  namespace RALRIVIK {
   public partial class Form1 : Form {
    private void updateSolarSystemListView() {
-    // Throttle: body positions are recomputed at most once per 10000 ms; between updates the call
-    // leaves the list untouched.
-    if ( _timeSinceLastSolarSystemUpdate.ElapsedMilliseconds >= 10000 ) {
+    // Throttle: body positions are computed on the first call, then at most once per 10000 ms;
+    // between updates the call leaves the list untouched.
+    if ( _planetListViewItems.Count == 0 || _timeSinceLastSolarSystemUpdate.ElapsedMilliseconds >= 10000 ) {
      Double jd = AstroTime.JulianDay();
      Double lat = MathUtil.DegsToRads( MountClass.Settings.latitudeDegrees );
      Double lon = MathUtil.DegsToRads( MountClass.Settings.longitudeDegrees );

@@ -431,7 +431,7 @@ namespace RALRIVIK
                 if (kind == TargetKind.RaDec) { targetRaRadians = oldA; targetDecRadians = oldB; }
                 else { targetHoldAzm = oldA; targetHoldAlt = oldB; }
                 offsetRateStart = oldStart;
-                mostRecentErrorMessage = refused;
+                errorMessage = mostRecentErrorMessage = refused;
                 return refused;
             }
 

@@ -177,6 +177,7 @@ namespace RALRIVIK
                             }
                         }
                         MountClass.pxpIsBusy = false;
+                        MountClass.resetPXP();
                         strMessage = numCalpoints.ToString() + " Cal Points removed from MOUNT MODEL.";
                         if (EventSetMessage != null)
                             EventSetMessage(strMessage, EventArgs.Empty);
