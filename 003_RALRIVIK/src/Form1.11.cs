@@ -346,6 +346,7 @@ namespace RALRIVIK
                 // Script and plate-solve timers are stopped first so neither uses the camera while
                 // the connection is dropped.
                 timerScript.Stop();
+                uFocusScript1.ScriptIsFinished();
                 timerPlateSolve.Stop();
 
                 // Setting this to null drops the connection; a new one is opened the next time the

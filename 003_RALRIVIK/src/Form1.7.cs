@@ -316,6 +316,7 @@ namespace RALRIVIK
             if (!cCommon.GetPort(p).isConnected)
             {
                 timerScript.Enabled = false;
+                uFocusScript1.ScriptIsFinished();
                 s = Step + "Focuser is not connected.";
                 logAutoFocusMessage("Auto Focus - " + s);
                 inTimerScript = false;
@@ -350,6 +351,7 @@ namespace RALRIVIK
                     logAutoFocusMessage("Auto Focus - " + s);
                     uFocusScript1.AutoFocusStatus = s;
                     timerScript.Enabled = false;
+                    uFocusScript1.ScriptIsFinished();
                     inTimerScript = false;
                     return;
                 }
