@@ -17,8 +17,11 @@ namespace RALRIVIK
         public bool abortMove = false;
         public bool trackingNewStateRequested = false;
         public bool trackingNewState = false;
-        /// <summary>Set when the rates in a request differ from the last ones received.</summary>
+        /// <summary>Set when the rates in a request differ from the last ones that connection sent.</summary>
         public bool HasNewRaDecRate = false;
+        // Each connection is served on its own thread, so every driver's rates are compared with
+        // its own last frame and one driver's unchanged rates do not cancel another's.
+        private readonly System.Threading.ThreadLocal<double[]> connectionRates = new System.Threading.ThreadLocal<double[]>(() => new double[2]);
         public double RaRateArcsecPerSec = 0;
         public double DecRateArcsecPerSec = 0;
 
@@ -50,8 +53,11 @@ namespace RALRIVIK
             }
             double raRate = BitConverter.ToDouble(request, 20);
             double decRate = BitConverter.ToDouble(request, 28);
-            if (raRate != RaRateArcsecPerSec || decRate != DecRateArcsecPerSec)
+            double[] last = connectionRates.Value;
+            if (raRate != last[0] || decRate != last[1])
             {
+                last[0] = raRate;
+                last[1] = decRate;
                 RaRateArcsecPerSec = raRate;
                 DecRateArcsecPerSec = decRate;
                 HasNewRaDecRate = true;

@@ -180,9 +180,9 @@ namespace RALRIVIK
             // power of 2 crud
             rateToSend /= 3.237365625;
             rateToSend *= 256.0;
-            // Clamped to 0x1000000.
-            if (rateToSend > 0x1000000)
-                rateToSend = (double)0x1000000;
+            // Clamped to 0xFFFFFF, the largest value the three data bytes hold.
+            if (rateToSend > 0xFFFFFF)
+                rateToSend = (double)0xFFFFFF;
 
             if (gotoRate)
             {

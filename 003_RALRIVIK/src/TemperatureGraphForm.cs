@@ -35,7 +35,10 @@ namespace RALRIVIK
             VisibleChanged += delegate { if (Visible) RefreshGraph(); };
         }
 
-        /// <summary>Adds a reading of sensor sensorIndex (0-4) taken now; other indexes are ignored.</summary>
+        /// <summary>
+        /// Adds a reading of sensor sensorIndex (0-4) taken now; other indexes, and the -273
+        /// "not connected" value of a sensor with no reading, are ignored.
+        /// </summary>
         public void AddData(int sensorIndex, double tempC)
         {
             AddData(sensorIndex, tempC, DateTime.Now);
@@ -43,7 +46,7 @@ namespace RALRIVIK
 
         internal void AddData(int sensorIndex, double tempC, DateTime time)
         {
-            if (sensorIndex < 0 || sensorIndex >= _data.Length) return;
+            if (sensorIndex < 0 || sensorIndex >= _data.Length || tempC < -270) return;
             _data[sensorIndex].Add(new XDate(time), tempC);
             if (Visible) RefreshGraph();
         }
