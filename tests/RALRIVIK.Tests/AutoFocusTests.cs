@@ -45,6 +45,13 @@ namespace RALRIVIK.Tests
 			using (new StandIn(Link1))
 			using (var form = OpenForSweep(900))
 			{
+				Environment.SetEnvironmentVariable("CAMERA_OFFLINE", "1");
+				Click(Panel(form), "buttonScriptsFocusStart");
+				bool ended = WaitFor(() => Status(form) == "Can not connect to Maxim DL", 10000);
+				Environment.SetEnvironmentVariable("CAMERA_OFFLINE", null);
+				Assert.True(ended, Status(form));
+				Assert.False(Panel(form).AutoFocusBusyBool);
+
 				GoTo(form, 1200);
 				Click(Panel(form), "buttonScriptsFocusStart");
 				Assert.True(Panel(form).AutoFocusBusyBool);
@@ -249,6 +256,7 @@ namespace RALRIVIK.Tests
 				Assert.True(Get<System.Windows.Forms.Timer>(form, "timerAutoMountModel").Enabled);
 				Assert.True(WaitFor(() => Message(form).StartsWith("Moving to Azm=150.000, Alt=40.000"), 5000), Message(form));
 				Assert.True(WaitFor(() => MountClass.pxp.NumCalPoints == 2, 150000), "points " + MountClass.pxp.NumCalPoints + " " + Message(form) + Diagnose());
+				Assert.InRange(MountClass.rmsErrorSelected * 180 / Math.PI * 3600, 0, 200);
 				Click(mount, "buttonAutoMountModelStop");
 				Assert.False(Get<System.Windows.Forms.Timer>(form, "timerAutoMountModel").Enabled);
 				Pump(3000);

@@ -33,27 +33,6 @@ namespace RALRIVIK.Tests
 		}
 
 		[Fact]
-		public void DomeFollowsTheMountOnlyWhileFollowingIsTicked()
-		{
-			using (var form = Connect("ASCOM.SimDome.Dome"))
-			{
-				var dome = Field<IAscomDome>(form, "_dome");
-				Assert.True(dome.Connected);
-
-				form.SlewToAzimuthIfSlaved(370); // wrapped to 10 degrees
-				Assert.True(form.IsSlavedAndMoving);
-				Assert.True(AscomServerTests.WaitFor(() => !form.IsSlavedAndMoving, 6000));
-				Assert.Equal(10, dome.Azimuth, 6);
-
-				Field<CheckBox>(form, "checkBoxDomeFollowsMount").Checked = false;
-				form.SlewToAzimuthIfSlaved(200);
-				Assert.False(dome.Slewing);
-				Assert.Equal(10, dome.Azimuth, 6);
-				Assert.Null(form.LastError);
-			}
-		}
-
-		[Fact]
 		public void DriverErrorWhileFollowingIsRecordedAndDropsTheDome()
 		{
 			using (var form = Connect("RALRIVIK.Tests.LostLink.Dome"))

@@ -351,27 +351,34 @@ namespace RALRIVIK.Tests
 		public void TemperaturesAreShownGraphedLoggedAndCompensatedByTheFocuser()
 		{
 			using (var efa = new StandIn(Link1))
-			using (var form = OpenConnected())
 			{
-				var sensor = Get<uSensor>(form, "uSensor1");
-				Assert.True(WaitFor(() => Get<Label>(sensor, "labelTempPrimary").Text == "12.5" && Get<Label>(sensor, "labelTempM3").Text == "8.0", 15000), "temperatures");
-				Assert.Equal("9.5", Get<Label>(sensor, "labelTempBackplate").Text);
-				Click(sensor, "buttonGraphTemperatures");
-				Assert.True(Get<Form>(sensor, "_tempGraphForm").Visible);
-				Call(form, "timerTemperatureLogger_Tick", null, EventArgs.Empty);
-				string log = Home + @"\RALRIVIK2\Temperature\Temperature_" + (DateTime.Now - TimeSpan.FromHours(12)).ToString("yyyy-MM-dd") + ".csv";
-				Assert.Contains(", 10.0, 12.5, 11.0, 8.0, 9.5", File.ReadAllText(log));
+				File.WriteAllText(efa.TempsFile, "primary = 12.5\nambient = 10\nsecondary = 11\nbackplate = 9.5\n");
+				using (var form = OpenConnected())
+				{
+					var sensor = Get<uSensor>(form, "uSensor1");
+					Click(sensor, "buttonGraphTemperatures");
+					Assert.True(Get<Form>(sensor, "_tempGraphForm").Visible);
+					var curves = Get<ZedGraph.ZedGraphControl>(Get<Form>(sensor, "_tempGraphForm"), "zedGraphControl1").GraphPane.CurveList;
+					Assert.True(WaitFor(() => curves["Primary"].Points.Count > 2, 15000), "primary plotted");
+					Assert.Equal(0, curves["M3"].Points.Count);   // not connected yet
+					File.AppendAllText(efa.TempsFile, "m3 = 8\n");
+					Assert.True(WaitFor(() => Get<Label>(sensor, "labelTempPrimary").Text == "12.5" && Get<Label>(sensor, "labelTempM3").Text == "8.0", 15000), "temperatures");
+					Assert.Equal("9.5", Get<Label>(sensor, "labelTempBackplate").Text);
+					Call(form, "timerTemperatureLogger_Tick", null, EventArgs.Empty);
+					string log = Home + @"\RALRIVIK2\Temperature\Temperature_" + (DateTime.Now - TimeSpan.FromHours(12)).ToString("yyyy-MM-dd") + ".csv";
+					Assert.Contains(", 10.0, 12.5, 11.0, 8.0, 9.5", File.ReadAllText(log));
 
-				double start = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
-				Get<TextBox>(form, "textBoxTempCompensationDeltaTemp").Text = "0.5";
-				Get<TextBox>(form, "textBoxTempCompensationMove").Text = "-20";
-				Click(form, "buttonStartTempCompensation");
-				Assert.Equal("STOP", Get<Button>(form, "buttonStartTempCompensation").Text);
-				Get<System.Windows.Forms.Timer>(form, "timerTempCompensation").Interval = 500;
-				File.WriteAllText(efa.TempsFile, "primary = 11.5\nambient = 10\n");
-				Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > start + 15, 30000), "compensation");
-				Click(form, "buttonStartTempCompensation");
-				Assert.Equal("START", Get<Button>(form, "buttonStartTempCompensation").Text);
+					double start = Position(form, PortNumber.Focuser1, EFAChannel.Focuser);
+					Get<TextBox>(form, "textBoxTempCompensationDeltaTemp").Text = "0.5";
+					Get<TextBox>(form, "textBoxTempCompensationMove").Text = "-20";
+					Click(form, "buttonStartTempCompensation");
+					Assert.Equal("STOP", Get<Button>(form, "buttonStartTempCompensation").Text);
+					Get<System.Windows.Forms.Timer>(form, "timerTempCompensation").Interval = 500;
+					File.WriteAllText(efa.TempsFile, "primary = 11.5\nambient = 10\n");
+					Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > start + 15, 30000), "compensation");
+					Click(form, "buttonStartTempCompensation");
+					Assert.Equal("START", Get<Button>(form, "buttonStartTempCompensation").Text);
+				}
 			}
 		}
 			[Fact]
@@ -394,7 +401,8 @@ namespace RALRIVIK.Tests
 				Get<CheckBox>(form, "checkBoxRotateAltAzDerotate").Checked = false;
 				Pump(500);
 
-				Get<TextBox>(form, "textBoxRateB").Text = "360";
+				// Above the three-byte clamp of the controller's rate.
+				Get<TextBox>(form, "textBoxRateB").Text = "30000";
 				Click(form, "buttonRotateSetRate");
 				double before = rotator.getPosition();
 				Assert.True(WaitFor(() => Math.Abs(rotator.getPosition() - before) > 0.15, 5000), "manual rate");

@@ -268,6 +268,10 @@ namespace RALRIVIK.Tests
 				Click(mount, "buttonMountStop");
 				Assert.Equal("Mount Stopped", Message(form));
 				Assert.False(MountClass.trackingOn);
+				Get<NumericUpDown>(mount, "numericTargetAltitudeDegs").Value = 5;
+				Click(mount, "buttonPark");
+				Assert.True(WaitFor(() => Message(form) == "Error - Goto Beyond Alt Limit.", 3000), Message(form));
+				Assert.False(MountClass.trackingOn);
 
 				Get<NumericUpDown>(mount, "numericTargetAzimuthDegs").Value = 200;
 				Get<NumericUpDown>(mount, "numericTargetAltitudeDegs").Value = 45;
@@ -371,13 +375,15 @@ namespace RALRIVIK.Tests
 		{
 			using (var form = Open())
 			{
-				ConnectMount(form);
 				var catalogs = Get<ListBox>(form, "listBoxSelectedCatalog");
 				var list = Get<ListView>(form, "listViewCatalog");
 				Get<TabControl>(form, "tabControl2").SelectedTab = Get<TabPage>(form, "tabPageCatalog");
+				catalogs.SelectedIndex = 2;
+				Assert.Equal(9, list.Items.Count);
+				ConnectMount(form);
 				catalogs.SelectedIndex = 1;
 				Assert.NotNull(Row(list, "M1, Crab nebula"));
-				Assert.True(WaitFor(() => { catalogs.SelectedIndex = 1; catalogs.SelectedIndex = 2; Pump(1000); return list.Items.Count == 9; }, 20000));
+				catalogs.SelectedIndex = 2;
 				Assert.NotNull(Row(list, "Jupiter"));
 				catalogs.SelectedIndex = 0;
 				Row(list, "POLARIS").Selected = true;
@@ -435,6 +441,11 @@ namespace RALRIVIK.Tests
 					Http(http + "?device=mount&cmd=sync&ra2000=02%2031%2049&dec2000=+89%2015%2051");
 					Assert.True(WaitFor(() => MountClass.encodersHaveBeenOffset, 3000));
 					Assert.Equal(1, MountClass.pxp.NumCalPoints);
+					Assert.Equal(1, MountClass.pxpCalPointsUsed);
+					Answer(() => Get<ComboBox>(mount, "comboBoxMountCommands").SelectedItem = "MOUNT MODEL - Remove All Cal Points",
+						"MessageBoxForm", (Action<Form>)(m => m.DialogResult = DialogResult.Yes), "MessageBoxForm", (Action<Form>)(m => m.DialogResult = DialogResult.No));
+					Assert.Equal(0, MountClass.pxp.NumCalPoints);
+					Assert.Equal(0, MountClass.pxpCalPointsUsed);
 				}
 				finally
 				{
@@ -533,6 +544,8 @@ namespace RALRIVIK.Tests
 				Assert.True(WaitFor(() => graph.GraphPane.CurveList[0].Points.Count > 10, 5000));
 				Click(form, "newGraphToolStripMenuItem");
 				Assert.True(Get<Form>(form, "_graphForm").Visible);
+				var controllerGraph = Get<ZedGraph.ZedGraphControl>(Get<Form>(form, "_graphForm"), "zedGraphControl1");
+				Assert.True(WaitFor(() => controllerGraph.GraphPane.CurveList["Azm commanded"].Points.Count > 10, 5000));
 				MountClass.stopAllMotion();
 			}
 		}
@@ -597,6 +610,16 @@ namespace RALRIVIK.Tests
 				var slew = Task.Run(() => telescope.SlewToCoordinatesAsync(2.53, 89.26));
 				Assert.True(WaitFor(() => slew.IsCompleted, 5000));
 				Assert.True(WaitFor(() => MountClass.trackingOn && Math.Abs(MountClass.targetDecRadians / Deg - 89.26) < 0.5, 5000), Message(form));
+				// A second driver, as the camera program holds, sends its own unchanged rates every frame.
+				var other = new ASCOM.RALRIVIK_Tele_20.Telescope();
+				Assert.True(Task.Run(() => other.Connected = true).Wait(8000));
+				telescope.RightAscensionRate = 15;
+				var offsetRateRa = typeof(MountClass).GetField("offsetRateRa", BindingFlags.NonPublic | BindingFlags.Static);
+				Func<bool> rateHeld = () => Math.Abs((double)offsetRateRa.GetValue(null) - 15 / 3600.0 * Deg) < 1e-12;
+				bool held = WaitFor(rateHeld, 3000);
+				for (int i = 0; i < 10 && held; i++) { Pump(100); held = rateHeld(); }
+				Assert.True(held, "rate " + offsetRateRa.GetValue(null));
+				Task.Run(() => other.Connected = false).Wait(5000);
 
 				bool answered = false;
 				Answer(() => form.Close(), "MessageBoxForm", (Action<Form>)(m => { answered = true; m.DialogResult = DialogResult.Cancel; }));
