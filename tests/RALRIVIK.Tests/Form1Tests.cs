@@ -619,6 +619,8 @@ namespace RALRIVIK.Tests
 				bool held = WaitFor(rateHeld, 3000);
 				for (int i = 0; i < 10 && held; i++) { Pump(100); held = rateHeld(); }
 				Assert.True(held, "rate " + offsetRateRa.GetValue(null));
+				telescope.RightAscensionRate = 0;
+				Assert.True(WaitFor(() => (double)offsetRateRa.GetValue(null) == 0, 3000));
 				Task.Run(() => other.Connected = false).Wait(5000);
 
 				bool answered = false;
