@@ -629,6 +629,8 @@ namespace RALRIVIK.Tests
 				Assert.True(form.Visible, "closed");
 				Task.Run(() => telescope.Connected = false).Wait(5000);
 				MountClass.stopAllMotion();
+				// Later tests set the encoders, so the slew is left at rest.
+				Assert.True(WaitFor(() => { double azm = AzmDegs; Pump(300); return Math.Abs(azm - AzmDegs) < 1e-5; }, 10000), "mount at rest");
 			}
 			finally
 			{
