@@ -58,7 +58,8 @@ namespace TalviRen
                 {
                     DateTime utc = date == null ? DateTime.UtcNow : DateTime.Parse(date, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
                     double ra2000, dec2000;
-                    PrecessToJ2000(utc, ParseSexagesimal(ra) * 15 * Math.PI / 180, ParseSexagesimal(dec) * Math.PI / 180, out ra2000, out dec2000);
+                    // The pointing model stand-in's precession (IAU 1976), backwards; JD from the OLE date.
+                    PointModel.PointingModel.Precess(utc.ToOADate() + 2415018.5, ParseSexagesimal(ra) * 15 * Math.PI / 180, ParseSexagesimal(dec) * Math.PI / 180, true, out ra2000, out dec2000);
                     CenterRaRad2000 = ra2000;
                     CenterDecRad2000 = dec2000;
                     FoundMatch = true;
@@ -105,25 +106,6 @@ namespace TalviRen
             int q1 = value.IndexOf('\'');
             int q2 = q1 < 0 ? -1 : value.IndexOf('\'', q1 + 1);
             return q2 > q1 ? value.Substring(q1 + 1, q2 - q1 - 1).Trim() : value.Split('/')[0].Trim();
-        }
-
-        /// <summary>
-        /// RA/Dec of the equator of date back to J2000 (IAU 1976 angles), the inverse of the
-        /// program's J2000-to-date precession.
-        /// </summary>
-        private static void PrecessToJ2000(DateTime utc, double ra, double dec, out double ra2000, out double dec2000)
-        {
-            double t = (utc.ToOADate() + 2415018.5 - 2451545.0) / 36525.0;
-            double arcsec = Math.PI / 648000.0;
-            double zeta = (2306.2181 * t + 0.30188 * t * t + 0.017998 * t * t * t) * arcsec;
-            double z = (2306.2181 * t + 1.09468 * t * t + 0.018203 * t * t * t) * arcsec;
-            double theta = (2004.3109 * t - 0.42665 * t * t - 0.041833 * t * t * t) * arcsec;
-            double x = Math.Cos(dec) * Math.Cos(ra - z), y = Math.Cos(dec) * Math.Sin(ra - z), w = Math.Sin(dec);
-            double x0 = Math.Cos(theta) * x + Math.Sin(theta) * w;
-            w = -Math.Sin(theta) * x + Math.Cos(theta) * w;
-            ra2000 = Math.Atan2(y, x0) - zeta;
-            ra2000 = ra2000 < 0 ? ra2000 + 2 * Math.PI : ra2000 % (2 * Math.PI);
-            dec2000 = Math.Asin(Math.Max(-1, Math.Min(1, w)));
         }
 
         /// <summary>"12 30 15.5", "12:30:15.5" or "-05 10 20" as a number (hours or degrees).</summary>

@@ -53,7 +53,7 @@ namespace PointModel
         public void CelestialToEncoder(double lst, double jd, double ra2000, double dec2000, int port, ref double enc1, ref double enc2)
         {
             double ra, dec, alt, az;
-            Precess(jd, ra2000, dec2000, out ra, out dec);
+            Precess(jd, ra2000, dec2000, false, out ra, out dec);
             ToHorizontal(lst - ra, dec, out alt, out az);
             enc1 = Wrap(az + azmOffset);
             enc2 = alt + altOffset;
@@ -164,7 +164,7 @@ namespace PointModel
             {
                 CalPoint p = points[i];
                 double ra, dec;
-                Precess(p.Jd, p.Ra2000, p.Dec2000, out ra, out dec);
+                Precess(p.Jd, p.Ra2000, p.Dec2000, false, out ra, out dec);
                 ToHorizontal(p.Lst - ra, dec, out trueAlt[i], out trueAz[i]);
                 s += Math.Sin(p.Enc1 - trueAz[i]);
                 c += Math.Cos(p.Enc1 - trueAz[i]);
@@ -203,9 +203,10 @@ namespace PointModel
         }
 
         /// <summary>
-        /// Precession from J2000 to the equator of the date jd (IAU 1976 angles).
+        /// Precession from J2000 to the equator of the date jd (IAU 1976 angles), or back with
+        /// toJ2000 (the plate solver stand-in's way from the camera's pointing of date).
         /// </summary>
-        static void Precess(double jd, double ra, double dec, out double raOut, out double decOut)
+        internal static void Precess(double jd, double ra, double dec, bool toJ2000, out double raOut, out double decOut)
         {
             double t = (jd - 2451545.0) / 36525.0;
             double as2r = Math.PI / 648000.0;
@@ -213,7 +214,8 @@ namespace PointModel
             double z = (2306.2181 * t + 1.09468 * t * t + 0.018203 * t * t * t) * as2r;
             double theta = (2004.3109 * t - 0.42665 * t * t - 0.041833 * t * t * t) * as2r;
             double x = Math.Cos(dec) * Math.Cos(ra), y = Math.Cos(dec) * Math.Sin(ra), w = Math.Sin(dec);
-            Rotate(ref x, ref y, -zeta); RotateXz(ref x, ref w, theta); Rotate(ref x, ref y, -z);
+            if (!toJ2000) { Rotate(ref x, ref y, -zeta); RotateXz(ref x, ref w, theta); Rotate(ref x, ref y, -z); }
+            else { Rotate(ref x, ref y, z); RotateXz(ref x, ref w, -theta); Rotate(ref x, ref y, zeta); }
             raOut = Wrap(Math.Atan2(y, x));
             decOut = Math.Asin(Math.Max(-1, Math.Min(1, w)));
         }
