@@ -380,6 +380,7 @@ namespace RALRIVIK
                catch { }
             }
          MountClass.pxpIsBusy = false;
+         MountClass.resetPXP();
         }
 
         private void buttonCatalogAddToModel_Click(object sender, EventArgs e)

@@ -408,6 +408,7 @@ namespace RALRIVIK.Tests
 
 				Click(form, "buttonClearAllPxp");
 				Assert.Equal(0, MountClass.pxp.NumCalPoints);
+				Assert.Equal(0, MountClass.pxpCalPointsUsed);
 			}
 		}
 
