@@ -79,17 +79,7 @@ namespace RALRIVIK.Tests
 				Assert.True(WaitFor(() => Math.Abs(Focus(form) - start) < 1, 30000), "back to the start");
 			}
 		}
-			internal static string Diagnose()
-		{
-			int p = MountClass.getPreviousIndex();
-			return string.Format(" raw {0:0.000}/{1:0.000} off {2:0.000}/{3:0.000} enc {4:0.000}/{5:0.000} target {6:0.000}/{7:0.000} rms {8:0.0}/{9:0.0} tracking {10} drives {11}/{12} online {13} sync {14}/{15}",
-				MountClass.phi.raw * 57.2958, MountClass.theta.raw * 57.2958, MountClass.phi.encoderOffset * 57.2958, MountClass.theta.encoderOffset * 57.2958,
-				MountClass.AzmEncoderArray[p] * 57.2958, MountClass.AltEncoderArray[p] * 57.2958, MountClass.targetAzmRadians * 57.2958, MountClass.targetAltRadians * 57.2958,
-				MountClass.AzmRmsErrorArcsec, MountClass.AltRmsErrorArcsec, MountClass.trackingOn, MountClass.azmDriveEnabled, MountClass.altDriveEnabled, !MountClass.Parker.isOffline,
-				MountClass.AzmSyncOffsetRads, MountClass.AltSyncOffsetRads);
-		}
-
-		static void Set(object owner, string name, object value)
+			static void Set(object owner, string name, object value)
 		{
 			owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
 		}
@@ -255,7 +245,7 @@ namespace RALRIVIK.Tests
 				Click(mount, "buttonAutoMountModel");
 				Assert.True(Get<System.Windows.Forms.Timer>(form, "timerAutoMountModel").Enabled);
 				Assert.True(WaitFor(() => Message(form).StartsWith("Moving to Azm=150.000, Alt=40.000"), 5000), Message(form));
-				Assert.True(WaitFor(() => MountClass.pxp.NumCalPoints == 2, 150000), "points " + MountClass.pxp.NumCalPoints + " " + Message(form) + Diagnose());
+				Assert.True(WaitFor(() => MountClass.pxp.NumCalPoints == 2, 150000), "points " + MountClass.pxp.NumCalPoints + " " + Message(form));
 				Assert.InRange(MountClass.rmsErrorSelected * 180 / Math.PI * 3600, 0, 200);
 				Click(mount, "buttonAutoMountModelStop");
 				Assert.False(Get<System.Windows.Forms.Timer>(form, "timerAutoMountModel").Enabled);

@@ -408,7 +408,7 @@ namespace RALRIVIK.Tests
 				Assert.True(WaitFor(() => Math.Abs(rotator.getPosition() - before) > 0.15, 5000), "manual rate");
 				Click(form, "buttonStopB");
 
-				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 120000), "mount settled" + AutoFocusTests.Diagnose());
+				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 120000), "mount settled");
 				Answer(() => Click(form, "buttonCalibratePositionAngle"), "FormCalibratePositionAngle", (Action<Form>)(d => { Type(d, "textBoxPositionAngle", "20"); Ok(d); }));
 				Assert.True(WaitFor(() => Math.Abs(Convert.ToDouble(Get<Label>(form, "labelCameraFieldAngle").Text) - 20) < 0.01, 3000), "calibrated PA");
 				Get<NumericUpDown>(form, "numericTargetPADegs").Value = 30;
