@@ -642,12 +642,13 @@ namespace AutoFocusClientDll
 
 				Port = config.Get("ServerPort", Port);
 
-				// Read after FocusServer is set, so when no path is configured the default comes
-				// from the server type just loaded.
-				var focusExe = config.Get("FocusServerExe", FocusServerExePath);
+				// When no path is configured none is stored, so the default keeps following the
+				// current server type.
+				var focusExe = config.Get("FocusServerExe", _focusServerExePath);
 				// Expands the {ProgramFilesX86} placeholder so the config file can name the
 				// install folder without a fixed drive path.
-				focusExe = focusExe.Replace("{ProgramFilesX86}", Paths.ProgramFilesX86);
+				if (focusExe != null)
+					focusExe = focusExe.Replace("{ProgramFilesX86}", Paths.ProgramFilesX86);
 				FocusServerExePath = focusExe;
 
 				// Log any errors from the configuration process
