@@ -164,7 +164,7 @@ namespace RALRIVIK
                 return;
             }
 
-            byte setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_nonTrackingRate;
+            byte setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_positiveRate;
             // Sign flip applied before choosing the command, so reversal also swaps which command
             // is used.
             if (reversePositiveDirection)
@@ -172,7 +172,7 @@ namespace RALRIVIK
             if (rate < 0)
             {
                 // Negative rates select a different command and are sent as a magnitude.
-                setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_positiveRate;
+                setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_nonTrackingRate;
                 rate = -rate;
             }
             double rateToSend = rate * convert;

@@ -148,11 +148,11 @@ namespace EfaSim
                 case 4:     // set encoder
                     c.SetEncoder(data);
                     break;
-                case 6:     // positiveRate: toward lower counts
-                    c.Rate(false, data);
-                    break;
-                case 7:     // nonTrackingRate: toward higher counts
+                case 6:     // positiveRate: toward higher counts
                     c.Rate(true, data);
+                    break;
+                case 7:     // nonTrackingRate: toward lower counts
+                    c.Rate(false, data);
                     break;
                 case 11:    // find home
                     c.FindHome();
