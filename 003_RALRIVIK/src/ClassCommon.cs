@@ -432,21 +432,21 @@ namespace RALRIVIK
 				str = GetXMLValue(xmlDoc, "displayDegreeAndArcminB");
 				if (str.Length != 0) theFocuser.ChanB.displayDegreeAndArcmin = Convert.ToBoolean(str);
 				// EFA v3.1 might have done a bad update on the settings. make sure they are all here
-                if (cStatus.focuser1.function == "Hedrick Focuser")
+                if (theFocuser.function == "Hedrick Focuser")
                 {
                     theFocuser.ChanA.function = "Hedrick Focuser";
                 }
-				else if (cStatus.focuser1.function == "Rotating Focuser")
+				else if (theFocuser.function == "Rotating Focuser")
                 {
                     theFocuser.ChanA.function = "Rotating Focuser IRF90 - Focuser";
                     theFocuser.ChanB.function = "Rotating Focuser IRF90 - Rotator";
 				}
-				else if (cStatus.focuser1.function == "Rotating Focuser IRF90")
+				else if (theFocuser.function == "Rotating Focuser IRF90")
 				{
                     theFocuser.ChanA.function = "Rotating Focuser IRF90 - Focuser";
                     theFocuser.ChanB.function = "Rotating Focuser IRF90 - Rotator";
 				}
-                else if (cStatus.focuser1.function == "M3")
+                else if (theFocuser.function == "M3")
 				{
                     theFocuser.ChanA.function = "M3 - Tilt";
                     theFocuser.ChanB.function = "M3 - Rotator";
@@ -460,7 +460,7 @@ namespace RALRIVIK
 					theFocuser.ChanA.gotoSlowRange = Convert.ToDouble(str);
 				else
 				{
-					if (cStatus.focuser1.function == "M3")
+					if (theFocuser.function == "M3")
 						theFocuser.ChanA.gotoSlowRange = 10.0;
 					else
 						theFocuser.ChanA.gotoSlowRange = 2000.0;
