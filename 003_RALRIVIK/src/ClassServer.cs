@@ -437,9 +437,14 @@ namespace RALRIVIK
 
             if (insideTimerUpdate) return;
             insideTimerUpdate = true;
-            checkForClients();
-
-            insideTimerUpdate = false;
+            try
+            {
+                checkForClients();
+            }
+            finally
+            {
+                insideTimerUpdate = false;
+            }
 
         }
 
