@@ -166,9 +166,13 @@ namespace RALRIVIK
                 int bytesReceivedCount = 0;
                 try
                 {
-                    // A single Read can return fewer than 27 bytes; such a short reply updates
-                    // nothing and leaves the resend state as it was.
-                    bytesReceivedCount = clientStream.Read(bytesReceived, 0, 27);
+                    // Reads repeat until all 27 bytes arrive; a reply cut short by a closed
+                    // connection updates nothing and leaves the resend state as it was.
+                    int bytesReadNow;
+                    while (bytesReceivedCount < 27 && (bytesReadNow = clientStream.Read(bytesReceived, bytesReceivedCount, 27 - bytesReceivedCount)) > 0)
+                    {
+                        bytesReceivedCount += bytesReadNow;
+                    }
                 }
                 catch
                 {
