@@ -210,7 +210,8 @@ namespace RALRIVIK
                 {
                     // A failed read and a short read (the else branch below) both queue the same
                     // frame again, unlike the focuser, which also resends after a lost read.
-                    bytesReceived = clientStream.Read(bytes, 0, 62);
+                    int bytesRead;
+                    while (bytesReceived < 62 && (bytesRead = clientStream.Read(bytes, bytesReceived, 62 - bytesReceived)) > 0) bytesReceived += bytesRead;
                 }
                 catch
                 {
