@@ -70,13 +70,13 @@ namespace RALRIVIK
         private void timerTempCompensation_Tick(object sender, EventArgs e)
         {
                 // This is a re-entrancy guard, and every exit path has to clear the flag, or the
-                // timer goes quiet for good. A zero temperature skips the tick and releases the
-                // guard first.
+                // timer goes quiet for good. A zero temperature, or -273 from a missing sensor,
+                // skips the tick and releases the guard first.
                 if (inTimerTempCompensation) return;
                 inTimerTempCompensation = true;
 
                 double currentTemp = Convert.ToDouble(uSensor1.TempPrimary);
-                if (currentTemp == 0) { inTimerTempCompensation = false; return; }
+                if (currentTemp == 0 || currentTemp == -273) { inTimerTempCompensation = false; return; }
 
                 double currentPosition = getChannel(cStatus.activeFocRotPortNumber, EFAChannel.Focuser).getPosition();
                 double startPosition = Convert.ToDouble(labelTempCompensationStartingPosition.Text);
@@ -471,6 +471,8 @@ namespace RALRIVIK
                 if (inTimerPlateSolve_Tick)
                     return;
                 inTimerPlateSolve_Tick = true;
+                try
+                {
                 bool advanceStep = false;
                 String fileDir = FileUtilities.DocumentsObservingDefaultImages() + "\\PlateSolve";
                 String fitsPath = fileDir + "\\PlateSolve.fit";
@@ -604,8 +606,19 @@ namespace RALRIVIK
                 }
                 if (advanceStep)
                     stepForAutoPlateSolve++;
+                }
+                catch
+                {
+                    // The run stops, so a step that keeps failing is not tried again on every
+                    // tick.
+                    timerPlateSolve.Enabled = false;
+                    throw;
+                }
+                finally
+                {
                 inTimerPlateSolve_Tick = false;
             this.Cursor = Cursors.Default;
+                }
         }
         private void buttonStartAutoPlateSolve_Click(object sender, EventArgs e)
         {
