@@ -990,13 +990,14 @@ namespace RALRIVIK
                         }
                         theClassEFA.rcvArrayIndex++;
                         if (theClassEFA.rcvArrayIndex > theClassEFA.rcvArray.Length - 1) theClassEFA.rcvArrayIndex = 0;
-                        // A read error leaves someRemain unchanged, so the loop keeps trying until
-                        // a read succeeds and the port reports no bytes left.
+                        // A read error ends the loop, so the remaining bytes are read on the next
+                        // tick.
                         if (serialPort.BytesToRead > 0) someRemain = true; else someRemain = false;
                     }
                     catch
                     {
                         setMessage("No Port Found.");
+                        someRemain = false;
                     }
                 }
             }
