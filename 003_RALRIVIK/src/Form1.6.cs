@@ -362,6 +362,7 @@ namespace RALRIVIK
                     // The controllers use 19200 baud, 8 data bits, no parity and one stop bit. The
                     // large read buffer is there so polled replies are not lost between timer
                     // ticks.
+                    if (theSerial.IsOpen) theSerial.Close();
                     theSerial.PortName = thePortString;
                     theSerial.BaudRate = 19200;
                     theSerial.Parity = Parity.None;
