@@ -285,9 +285,8 @@ namespace MaximCamNS
                 }
             }
             catch { return false; }
-            // Returns true whenever no exception was thrown, even if the camera is null or Expose
-            // reported false.
-            return true;
+            // Returns the camera's Expose result; false if the camera is null.
+            return worked;
         }
 
         internal bool SaveImage(string filepath)
