@@ -210,7 +210,7 @@ namespace RALRIVIK
                     if (index != -1)
                     {
                         tmpStringCoord = tmpString.Substring(0,index);
-                        RaSolved = Convert.ToDouble(tmpStringCoord);
+                        RaSolved = Convert.ToDouble(tmpStringCoord, System.Globalization.CultureInfo.InvariantCulture);
                         tmpString = tmpString.Substring(index + 1);
                     }
 
@@ -219,7 +219,7 @@ namespace RALRIVIK
                     if (index != -1)
                     {
                         tmpStringCoord = tmpString.Substring(0, index);
-                        DecSolved = Convert.ToDouble(tmpStringCoord);
+                        DecSolved = Convert.ToDouble(tmpStringCoord, System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     return true;
