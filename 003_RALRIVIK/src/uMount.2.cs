@@ -245,9 +245,11 @@ namespace RALRIVIK
         public void UpdateMountDisplay()
         {
             // Re-entrancy guard. A call made while a previous one is still running returns at
-            // once. The flag is cleared only by the last line of this method.
+            // once. The flag is cleared whenever this method ends, normally or by an exception.
             if (flagUpdateMountDisplay == true) return;
             flagUpdateMountDisplay = true;
+            try
+            {
 
             // Every per-sample array below is read at this same index, so all the labels in one
             // refresh show the same sample.
@@ -416,8 +418,12 @@ namespace RALRIVIK
             labelMountStatusAzmHomeBool.Text = MountClass.azmHome.ToString();
 
 
-            // Done
-            flagUpdateMountDisplay = false;
+            }
+            finally
+            {
+                // Done
+                flagUpdateMountDisplay = false;
+            }
         }
 
         private void buttonPlateSolveSaveSettings_Click(object sender, System.EventArgs e)
