@@ -159,21 +159,23 @@ namespace RALRIVIK
                         // present, since the live count is zero by the time the loop ends.
                         int numCalpoints = MountClass.pxp.NumCalPoints;
                         // Always removes index 1 until the count reaches zero, so the indices of
-                        // later points never matter; if a removal keeps failing, the empty catch
-                        // lets this loop spin without end.
+                        // later points never matter; if a removal fails, the catch reports it
+                        // and ends the loop.
                         while (MountClass.pxp.NumCalPoints > 0)
                         {
                             try
                             {
                                 strMessage = "Removing Cal Points " + MountClass.pxp.NumCalPoints.ToString();
                                 // Raised without a null check, unlike the other message calls;
-                                // with no subscriber the resulting exception is swallowed by the
-                                // catch and the removal for that pass is skipped.
+                                // with no subscriber the resulting exception is caught, which
+                                // reports a failure and ends the loop.
                                 EventSetMessage(strMessage, EventArgs.Empty);
                                 MountClass.pxp.RemoveCalPoint((Int16)1);
                             }
                             catch
                             {
+                                MessageBox.Show("Could not remove all Cal Points from the MOUNT MODEL.", "Clear Calpoints in MOUNT MODEL");
+                                break;
                             }
                         }
                         MountClass.pxpIsBusy = false;
