@@ -39,13 +39,13 @@ namespace ASCOM.RALRIVIK_Foc_20
     private const string driverDescription = "ZenbeTro RALRIVIK 2.x Focuser";
 
     /// <summary>
-    /// Static state is shared by all instances in the process; each new instance replaces the
-    /// shared timer.
+    /// Static state is shared by all instances in the process; each instance has its own timer.
     /// </summary>
     internal static bool timerIsCurrentlyUpdating = false;
     TcpClient client;
 
-    internal static System.Timers.Timer TimerUpdate = null;
+    internal System.Timers.Timer TimerUpdate = null;
+    private static readonly object moveRequestLock = new object();
 
 		/// <summary>
 		/// clientLock and clientUpdateCount are not used in the code shown.
@@ -139,15 +139,19 @@ namespace ASCOM.RALRIVIK_Foc_20
 
             NetworkStream stream = client.GetStream();
             byte[] arrayRequestMove = new byte[]{0};
-            byte[] arrayContainingRequestedMovePosition = BitConverter.GetBytes(moveRequestedPosition);
+            byte[] arrayContainingRequestedMovePosition;
             byte[] arrayRequestHalt = new byte[] { 0 };
 
             // Flags are cleared as taken, so each request is sent once; a failed exchange drops
             // it.
-            if (moveRequested)
+            lock (moveRequestLock)
             {
-                moveRequested = false;
-                arrayRequestMove[0] = 1;
+                arrayContainingRequestedMovePosition = BitConverter.GetBytes(moveRequestedPosition);
+                if (moveRequested)
+                {
+                    moveRequested = false;
+                    arrayRequestMove[0] = 1;
+                }
             }
 
             if (haltRequested)
@@ -323,9 +327,12 @@ namespace ASCOM.RALRIVIK_Foc_20
     {
         CheckConnected("Move");
         dtReceivedMoveCommand = DateTime.Now;
-        moveRequested = true;
-        // Stored as a double to fill the 8-byte wire field; no range check here against MaxStep.
-        moveRequestedPosition = value;
+        lock (moveRequestLock)
+        {
+            moveRequested = true;
+            // Stored as a double to fill the 8-byte wire field; no range check here against MaxStep.
+            moveRequestedPosition = value;
+        }
     }
     #endregion
 
