@@ -214,8 +214,8 @@ namespace ASCOM.RALRIVIK_Tele_20
                 byte[] slewToCoordinatesArray = new byte[1] { Convert.ToByte(false) };
                 // The last requested target is resent every tick; only the slew flag byte tells
                 // the application to act on it.
-                byte[] arrayWithRa = BitConverter.GetBytes(_slewToCoordinatesRightAscensionRadians);
-                byte[] arrayWithDec = BitConverter.GetBytes(_slewToCoordinatesDeclinationRadians);
+                byte[] arrayWithRa;
+                byte[] arrayWithDec;
                 byte[] abortArray = new byte[1] { Convert.ToByte(false) };
                 byte[] newTrackingStateArray = new byte[1] { Convert.ToByte(false) };
                 byte[] newTrackingStateBool = new byte[1] { Convert.ToByte(false) };
@@ -225,6 +225,8 @@ namespace ASCOM.RALRIVIK_Tele_20
                 // is kept for the next one and not lost.
                 lock (_syncLock)
                 {
+                    arrayWithRa = BitConverter.GetBytes(_slewToCoordinatesRightAscensionRadians);
+                    arrayWithDec = BitConverter.GetBytes(_slewToCoordinatesDeclinationRadians);
                     if (_newTrackingStateRequested)
                     {
                         _newTrackingStateRequested = false;
@@ -497,7 +499,7 @@ namespace ASCOM.RALRIVIK_Tele_20
 
             var wait = System.Diagnostics.Stopwatch.StartNew();
             // Waiting only on currentSlewingState could return before the mount has begun to move.
-            while (wait.ElapsedMilliseconds < 1000 || currentSlewingState == true) { Thread.Sleep(100); }
+            while (wait.ElapsedMilliseconds < 1000 || (currentSlewingState == true && Connected)) { Thread.Sleep(100); }
 
         }
 
