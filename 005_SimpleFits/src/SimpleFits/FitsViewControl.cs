@@ -208,6 +208,11 @@ namespace SimpleFits
 
 		public void FitImageToViewport()
 		{
+			if (Image == null)
+			{
+				return;
+			}
+
 			int w = ClientRectangle.Width;
 			int h = ClientRectangle.Height;
 
@@ -226,6 +231,11 @@ namespace SimpleFits
 
 		public void CenterImage()
 		{
+			if (Image == null)
+			{
+				return;
+			}
+
 			ScrollToImagePixel(Image.Width / 2, Image.Height / 2);
 		}
 
@@ -299,8 +309,9 @@ namespace SimpleFits
 			FitsToBitmap.MakeBitmap(Image, BlackLevel, WhiteLevel, FitsBitmap);
 			IsBitmapTransposed = false;
 			Console.WriteLine("Bitmap generated in " + bitmapSw.ElapsedMilliseconds + " ms");
-			// The brush holds the old bitmap contents, so it is dropped here and OnPaint rebuilds
+			// The brush holds the old bitmap contents, so it is disposed here and OnPaint rebuilds
 			// it lazily.
+			_fitsBitmapBrush?.Dispose();
 			_fitsBitmapBrush = null;
 
 			Refresh(); // Cause repaint
@@ -611,16 +622,31 @@ namespace SimpleFits
 
 		private void toolStripMenuItemTopRight_Click(object sender, EventArgs e)
 		{
+			if (Image == null)
+			{
+				return;
+			}
+
 			ScrollToImagePixel(Image.Width, 0, ClientRectangle.Width - 5, 5);
 		}
 
 		private void toolStripMenuItemBottomLeft_Click(object sender, EventArgs e)
 		{
+			if (Image == null)
+			{
+				return;
+			}
+
 			ScrollToImagePixel(0, Image.Height, 5, ClientRectangle.Height - 5);
 		}
 
 		private void toolStripMenuItemBottomRight_Click(object sender, EventArgs e)
 		{
+			if (Image == null)
+			{
+				return;
+			}
+
 			ScrollToImagePixel(Image.Width, Image.Height, ClientRectangle.Width - 5, ClientRectangle.Height - 5);
 		}
 
