@@ -81,8 +81,8 @@ namespace TalviRen.UserControls {
 
         public Control GetControl() {
             // The runtime type of the current value decides the converter, not the declared member
-            // type.
-            var targettype = GetRawValue().GetType();
+            // type; the declared type is used only while the value is null.
+            var rawValue = GetRawValue();
             var memberInfo = TargetObject.GetType().GetMember(PropertyName,
                 MemberTypes.Field | MemberTypes.Property,
                 BindingFlags.Public | BindingFlags.Instance | BindingFlags.NonPublic);
@@ -91,6 +91,8 @@ namespace TalviRen.UserControls {
                 throw new Exception("Unable to find field '{0}'".Fmt(PropertyName));
             }
             var member = memberInfo[0];
+            var targettype = rawValue != null ? rawValue.GetType()
+                : (member is PropertyInfo ? ((PropertyInfo)member).PropertyType : ((FieldInfo)member).FieldType);
             var readOnly = false;
             // Fields count as writable; a property without a setter gets a disabled box.
             if (member is PropertyInfo)
@@ -133,7 +135,7 @@ namespace TalviRen.UserControls {
 
                     // ToString and Parse both use the current culture, so values round-trip, e.g.
                     // a double 1.5 shows as "1,5" under a comma-decimal culture and parses back.
-                    this.ValueToString = v => v.ToString();
+                    this.ValueToString = v => v == null ? "" : v.ToString();
 
                     if (targettype == typeof(byte)) StringToValue = s => byte.Parse(s);
                     else if (targettype == typeof(int)) StringToValue = s => int.Parse(s);
