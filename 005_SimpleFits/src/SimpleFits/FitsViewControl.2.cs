@@ -44,6 +44,7 @@ namespace SimpleFits
 				FitsBitmap.UnlockBits(data);
 			}
 			IsBitmapTransposed = false;
+			_fitsBitmapBrush?.Dispose();
 			_fitsBitmapBrush = null;
 
 			Refresh(); // Cause repaint
