@@ -372,12 +372,15 @@ namespace RALRIVIK
                try
                {
                    // Points are removed from the highest index down, re-reading the count after
-                   // each removal. A removal that keeps throwing leaves numPoints unchanged, and
-                   // this loop never exits.
+                   // each removal. A removal that throws is reported and ends the loop.
                    MountClass.pxp.RemoveCalPoint(MountClass.pxp.NumCalPoints);
                     numPoints = MountClass.pxp.NumCalPoints;
                }
-               catch { }
+               catch
+               {
+                   setMessage("Could not remove all Cal Points from the MOUNT MODEL.");
+                   break;
+               }
             }
          MountClass.pxpIsBusy = false;
          MountClass.resetPXP();
