@@ -49,6 +49,7 @@ namespace ASCOM.RALRIVIK_Rot_21
         internal static double moveRequestedPosition = 0;
         internal static bool moveAbsoluteRequested = false;
         internal static double moveAbsoluteRequestedPosition = 0;
+        private static readonly object moveRequestLock = new object();
 
         internal static bool isReversed = false;
         internal static bool reverseRequested = false;
@@ -120,22 +121,26 @@ private void TimerUpdate_Elapsed(object sender, EventArgs e) {
         byte[] arrayRequestMove = new byte[] { 0 };
         // Positions are always sent, even with the flag clear; the server is expected to look only
         // at the flag.
-        byte[] arrayContainingRequestedMovePosition = BitConverter.GetBytes(moveRequestedPosition);
+        byte[] arrayContainingRequestedMovePosition;
         byte[] arrayRequestHalt = new byte[] { 0 };
         byte[] arrayRequestMoveAbsolute = new byte[] { 0 };
-        byte[] arrayContainingRequestedMoveAbsolutePosition = BitConverter.GetBytes(moveAbsoluteRequestedPosition);
+        byte[] arrayContainingRequestedMoveAbsolutePosition;
         byte[] arrayReverseRequest = new byte[] { 0 };
 
         // Each request flag is cleared as it is taken, so a request is sent exactly once; if that
         // exchange then fails, the request is lost, not resent.
-        if (moveRequested) {
-            moveRequested = false;
-            arrayRequestMove[0] = 1;
-        }
+        lock (moveRequestLock) {
+            arrayContainingRequestedMovePosition = BitConverter.GetBytes(moveRequestedPosition);
+            arrayContainingRequestedMoveAbsolutePosition = BitConverter.GetBytes(moveAbsoluteRequestedPosition);
+            if (moveRequested) {
+                moveRequested = false;
+                arrayRequestMove[0] = 1;
+            }
 
-        if (moveAbsoluteRequested) {
-            moveAbsoluteRequested = false;
-            arrayRequestMoveAbsolute[0] = 1;
+            if (moveAbsoluteRequested) {
+                moveAbsoluteRequested = false;
+                arrayRequestMoveAbsolute[0] = 1;
+            }
         }
 
         if (haltRequested) {
@@ -506,9 +511,12 @@ public void Move(float position)
     CheckConnected("Move");
     dtReceivedMoveCommand = DateTime.Now;
 
-    moveRequested = true;
-    // The float widens to double for the 8-byte wire field; the request goes out on the next tick.
-    moveRequestedPosition = position;
+    lock (moveRequestLock)
+    {
+        moveRequested = true;
+        // The float widens to double for the 8-byte wire field; the request goes out on the next tick.
+        moveRequestedPosition = position;
+    }
 }
 
 /// <summary>
@@ -521,8 +529,11 @@ public void MoveAbsolute(float position)
     CheckConnected("MoveAbsolute");
     dtReceivedMoveCommand = DateTime.Now;
 
-    moveAbsoluteRequested = true;
-    moveAbsoluteRequestedPosition = position;
+    lock (moveRequestLock)
+    {
+        moveAbsoluteRequested = true;
+        moveAbsoluteRequestedPosition = position;
+    }
 }
 
 /// <summary>
