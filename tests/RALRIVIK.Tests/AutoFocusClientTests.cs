@@ -75,6 +75,11 @@ namespace RALRIVIK.Tests
 			client = ClientWithConfig(null);
 			Assert.Equal(55555, client.Port);
 			Assert.StartsWith("Error reading AutoFocus configuration file: ", client.NextLogMessage);
+
+			// With no exe path in the file, the one launched follows the server type chosen later.
+			client = ClientWithConfig("ServerPort = 8080\n");
+			client.FocusServer = "RALRIVIK2";
+			Assert.Equal(Paths.DefaultRalrivik2ExePath, client.FocusServerExePath);
 		}
 
 		[Fact]

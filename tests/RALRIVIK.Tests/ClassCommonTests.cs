@@ -27,6 +27,11 @@ namespace RALRIVIK.Tests
 				Assert.Equal("localhost", read.cStatus.tcpState);
 				Assert.Equal(8123, read.cStatus.tcpPortNumber);
 				Assert.Equal("Hedrick Focuser", read.cStatus.focuser2.function);
+
+				// Port 2's channel roles follow port 2's function, not port 1's.
+				common.WriteXML("config2", file);
+				read.ReadXML("config2", file);
+				Assert.Equal("Hedrick Focuser", read.cStatus.focuser2.ChanA.function);
 			}
 			finally
 			{

@@ -376,6 +376,10 @@ namespace RALRIVIK.Tests
 					Get<System.Windows.Forms.Timer>(form, "timerTempCompensation").Interval = 500;
 					File.WriteAllText(efa.TempsFile, "primary = 11.5\nambient = 10\n");
 					Assert.True(WaitFor(() => Position(form, PortNumber.Focuser1, EFAChannel.Focuser) > start + 15, 30000), "compensation");
+					// A connect on any port marks the temperatures missing (-273); no move is made from that.
+					sensor.ResetAllTemperatureLabelsToNC();
+					Call(form, "timerTempCompensation_Tick", null, EventArgs.Empty);
+					Assert.NotEqual("-273.0", Get<Label>(form, "labelTempCompensationLastTemperature").Text);
 					Click(form, "buttonStartTempCompensation");
 					Assert.Equal("START", Get<Button>(form, "buttonStartTempCompensation").Text);
 				}
@@ -405,7 +409,8 @@ namespace RALRIVIK.Tests
 				Get<TextBox>(form, "textBoxRateB").Text = "30000";
 				Click(form, "buttonRotateSetRate");
 				double before = rotator.getPosition();
-				Assert.True(WaitFor(() => Math.Abs(rotator.getPosition() - before) > 0.15, 5000), "manual rate");
+				// A positive rate turns the rotator toward higher angles (the change taken modulo 360).
+				Assert.True(WaitFor(() => (rotator.getPosition() - before + 360) % 360 > 0.15 && (rotator.getPosition() - before + 360) % 360 < 180, 5000), "manual rate");
 				Click(form, "buttonStopB");
 
 				Assert.True(WaitFor(() => MountClass.AzmRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond && MountClass.AltRmsErrorArcsec < MountClass.Settings.MountSettingGotoRmsErrorArcsecond, 120000), "mount settled");
