@@ -18,7 +18,7 @@ namespace RALRIVIK
         /// <summary>
         /// Message types requested in rotation, using autoRequestIndex to pick the next.
         /// </summary>
-        internal byte[] autoRequestArray = new byte[] { (byte)Efa.EfaCommand.const_msg_position_motor, (byte)Efa.EfaCommand.const_msg_remainingGotoCount, 
+        internal byte[] autoRequestArray = new byte[] { (byte)Efa.EfaCommand.const_msg_position_motor, (byte)Efa.EfaCommand.const_msg_gotoOver, 
             (byte)Efa.EfaCommand.const_msg_gotoCompleted_aux, (byte)Efa.EfaCommand.const_msg_backlashCountdown_aux, (byte)Command.GetTemperature };
         internal int autoRequestIndex = 0;
         internal bool autoRequestEnabled = true;
@@ -130,9 +130,9 @@ namespace RALRIVIK
         }
         internal bool gotoIsOver()
         {
-            // Over only when the count is zero or a fast or slow goto stage is still flagged, and
-            // no backlash move is running.
-            if (!(dataRcvArray[(int)Efa.EfaCommand.const_msg_remainingGotoCount] != 0 && !gotoFastActive && !gotoSlowActive)
+            // Over only when the controller reports the goto over (nonzero), no fast or slow goto
+            // stage is flagged, and no backlash move is running.
+            if (!(dataRcvArray[(int)Efa.EfaCommand.const_msg_gotoOver] != 0 && !gotoFastActive && !gotoSlowActive)
                 || gotoBacklashActive)
             {
                 // Records the last "not over" time so the one-second hold below starts counting
@@ -172,7 +172,7 @@ namespace RALRIVIK
             if (rate < 0)
             {
                 // Negative rates select a different command and are sent as a magnitude.
-                setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_nonTrackingRate;
+                setRateVarientUsed = (byte)Efa.EfaCommand.const_msg_negativeRate;
                 rate = -rate;
             }
             double rateToSend = rate * convert;
@@ -190,7 +190,7 @@ namespace RALRIVIK
                 // below.
                 Form1.WriteEfaLog("Reset old NTRACK and PTRACK commands", true);
                 actionArray[(int)Efa.EfaCommand.const_msg_positiveRate] = false;
-                actionArray[(int)Efa.EfaCommand.const_msg_nonTrackingRate] = false;
+                actionArray[(int)Efa.EfaCommand.const_msg_negativeRate] = false;
             }
             dataArray[setRateVarientUsed] = Convert.ToInt32(rateToSend);
             actionArray[setRateVarientUsed] = true;

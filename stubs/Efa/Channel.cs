@@ -64,7 +64,7 @@ namespace EfaSim
         }
 
         /// <summary>
-        /// Rate commands: 6 (positiveRate) moves toward higher counts, 7 (nonTrackingRate) toward
+        /// Rate commands: 6 (positiveRate) moves toward higher counts, 7 (negativeRate) toward
         /// lower counts, at data * 3.237365625 / 256 counts/s. Data 0 stops a rate motion.
         /// </summary>
         public void Rate(bool up, int data)

@@ -151,7 +151,7 @@ namespace EfaSim
                 case 6:     // positiveRate: toward higher counts
                     c.Rate(true, data);
                     break;
-                case 7:     // nonTrackingRate: toward lower counts
+                case 7:     // negativeRate: toward lower counts
                     c.Rate(false, data);
                     break;
                 case 11:    // find home
