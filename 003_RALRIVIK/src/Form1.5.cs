@@ -941,9 +941,8 @@ namespace RALRIVIK
                                 }
                             }
 
-                            // The next frame starts after SOM, the count byte and count more
-                            // bytes, which is 2 + count. Adding 3 + count moves one byte further
-                            // than that.
+                            // The next frame starts after SOM, the count byte, count more bytes
+                            // and the checksum, which is 3 + count.
                             theClassEFA.rcvArrayIndexUnprocessed = theClassEFA.rcvArrayIndexUnprocessed + 3 + theClassEFA.rcvArray[arrayIndexData];
                             if (theClassEFA.rcvArrayIndexUnprocessed > theClassEFA.rcvArray.Length - 1) theClassEFA.rcvArrayIndexUnprocessed = theClassEFA.rcvArrayIndexUnprocessed - theClassEFA.rcvArray.Length;
 
