@@ -39,7 +39,7 @@ namespace RALRIVIK
     }
 
     /// <summary>
-    /// Command codes used by the homing and jog code of Form1.3.
+    /// Command codes used by the homing and jog code of Form1.JogAndPortMenus.cs.
     /// </summary>
     internal enum Data
     {

@@ -4,7 +4,7 @@ namespace RALRIVIK
     {
         /// <summary>
         /// The window's controls, menus, timers, serial ports and tool tip. components and Dispose
-        /// stand in Form1.cs and Form1.11.cs.
+        /// stand in Form1.cs and Form1.LoadAndMenuItems.cs.
         /// </summary>
         private void InitializeComponent()
         {

@@ -1,7 +1,7 @@
 namespace TalviRen.Util
 {
     /// <summary>
-    /// Imported by Form1.11.cs with `using static`; no member of it is used.
+    /// Imported by Form1.LoadAndMenuItems.cs with `using static`; no member of it is used.
     /// </summary>
     public static class EnvironmentInfo
     {
