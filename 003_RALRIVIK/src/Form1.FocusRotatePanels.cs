@@ -721,10 +721,14 @@ namespace RALRIVIK
 
 		private void buttonRotateSetRate_Click(object sender, EventArgs e)
 		{
-			double rate = Convert.ToDouble(textBoxRateB.Text);
-			// The entered rate is divided by 3600 before it is passed on. For example, 36 becomes
-			// 0.01.
-			getChannel(cStatus.activeFocRotPortNumber, EFAChannel.Rotator).setRate(false, rate / 3600.0);
+			try
+			{
+				double rate = Convert.ToDouble(textBoxRateB.Text);
+				// The entered rate is divided by 3600 before it is passed on. For example, 36 becomes
+				// 0.01.
+				getChannel(cStatus.activeFocRotPortNumber, EFAChannel.Rotator).setRate(false, rate / 3600.0);
+			}
+			catch { }
 		}
 		private void buttonSetPosition_Click(object sender, EventArgs e)
 		{

@@ -24,6 +24,8 @@ namespace RALRIVIK
 			if (inTimerInterfaceDisplayRecentValues)
 				return;
 			inTimerInterfaceDisplayRecentValues = true;
+			try
+			{
 			// Auto-connect is tried only once, on the first tick. The flag is cleared even when
 			// linking fails, so a failed attempt is not retried.
 			if (_needToAutoconnect)
@@ -532,7 +534,11 @@ namespace RALRIVIK
 			uSensor1.SetHeaterCheckbox(HeaterId.Secondary, MountClass.SecondaryHeaterIsOn);
 			uSensor1.SetHeaterCheckbox(HeaterId.M3, MountClass.M3HeaterIsOn);
 			
-			inTimerInterfaceDisplayRecentValues = false;
+			}
+			finally
+			{
+				inTimerInterfaceDisplayRecentValues = false;
+			}
 		}
 
 		private void initializeEventHandlers()

@@ -405,6 +405,9 @@ namespace RALRIVIK.Tests
 				Get<CheckBox>(form, "checkBoxRotateAltAzDerotate").Checked = false;
 				Pump(500);
 
+				// Text that is not a number sets no rate and does not end the program.
+				Get<TextBox>(form, "textBoxRateB").Text = "";
+				Click(form, "buttonRotateSetRate");
 				// Above the three-byte clamp of the controller's rate.
 				Get<TextBox>(form, "textBoxRateB").Text = "30000";
 				Click(form, "buttonRotateSetRate");
